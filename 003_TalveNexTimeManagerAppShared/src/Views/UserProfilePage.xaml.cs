@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using TalveNex.TimeManagerApp.Shared.ViewModels;
+using TalveNex.TimeManagerApp.Shared.Views.Base;
+
+namespace TalveNex.TimeManagerApp.Shared.Views
+{
+    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
+	public partial class UserProfilePage : BaseContentPage
+	{
+
+	}
+}
