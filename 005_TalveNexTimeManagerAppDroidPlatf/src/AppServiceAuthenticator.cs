@@ -15,9 +15,6 @@ using Microsoft.WindowsAzure.MobileServices;
 
 using TalveNex.TimeManagerApp.Shared;
 using TalveNex.TimeManagerApp.Shared.Interfaces;
-using TalveNex.TimeManagerApp.Models;
-using TalveNex.TimeManagerApp.Shared.AuthenticationEventArgs;
-using PCLCrypto;
 
 namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
 {

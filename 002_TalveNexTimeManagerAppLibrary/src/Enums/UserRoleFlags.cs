@@ -18,6 +18,17 @@ namespace TalveNex.TimeManagerApp.Library.Enums
         [Description("Tagger")]
         Tagger = User | (1 << 2),
         [Description("Schuiver")]
-        Pusher = User | (1 << 3)
+        Pusher = User | (1 << 3),
+        [Description("Medewerker")]
+        Employee = 1 << 4,
+        [Description("Student")]
+        Student = 1 << 5,
+        [Description("Bezoeker")]
+        Visitor = 1 << 6,
+        /// <summary>
+        /// Every role a menu item open to all may be shown to.
+        /// </summary>
+        [Description("Algemeen")]
+        General = Employee | Student | Visitor
     }
 }

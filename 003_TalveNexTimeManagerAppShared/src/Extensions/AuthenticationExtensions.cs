@@ -390,7 +390,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
                 {
                     // Only interactive MSAL failures are swallowed here; other exception types
                     // propagate.
-                    Crashes.TrackError(iEx, new Dictionary<string, string>(InitializeProperties(caller: caller))
+                    Crashes.TrackError(iEx, new Dictionary<string, string>(InitializeProperties(callingMethod: caller))
                     {
                         { "AdalError", "TokenSilent" },
                         { "AdalErrorCode", iEx.ErrorCode },
@@ -409,7 +409,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
                 #region Error handling
                 // Service errors include the correlation id so the server-side request can be
                 // matched.
-                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(caller: caller))
+                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(callingMethod: caller))
                 {
                     { "AdalError", "TokenSilent" },
                     { "AdalErrorCode", ex.ErrorCode },
@@ -426,7 +426,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
                 #region Error handling
                 // Catches the remaining MSAL errors; order matters since MsalServiceException
                 // derives from MsalException.
-                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(caller: caller))
+                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(callingMethod: caller))
                 {
                     { "AdalError", "TokenSilent" },
                     { "AdalErrorCode", ex.ErrorCode },
@@ -478,7 +478,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
                 if (ex.ErrorCode == "authentication_canceled") { return null; }
                 #region Error handling
                 // Other service errors are logged with the correlation id, then rethrown.
-                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(caller: caller))
+                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(callingMethod: caller))
                 {
                     { "AdalError", "Token" },
                     { "AdalErrorCode", ex.ErrorCode },
@@ -494,7 +494,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
             {
                 #region Error handling
                 // Must follow the MsalServiceException catch, which is the more specific type.
-                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(caller: caller))
+                Crashes.TrackError(ex, new Dictionary<string, string>(InitializeProperties(callingMethod: caller))
                 {
                     { "AdalError", "Token" },
                     { "AdalErrorCode", ex.ErrorCode },

@@ -4,8 +4,10 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 
+using TalveNex.TimeManagerApp.Library.Interfaces;
 using TalveNex.TimeManagerApp.Library.RequestObjects;
 using TalveNex.TimeManagerApp.Shared.Interfaces;
+using TalveNex.TimeManagerApp.Shared.Services;
 using Microsoft.AppCenter.Crashes;
 using Microsoft.WindowsAzure.MobileServices;
 using Xamarin.Forms;
@@ -40,7 +42,7 @@ namespace TalveNex.TimeManagerApp.Shared.Helpers
                 var service = DependencyService.Get<IDeviceAppIdService>();
                 // Generated only when no id is stored, so the id stays the same across launches
                 // for as long as the settings last.
-                Settings.Current.DeviceId = service.GenerateAppId();
+                Settings.Current.DeviceId = service.GenerateAppId(true);
             }
         }
 
@@ -175,6 +177,8 @@ namespace TalveNex.TimeManagerApp.Shared.Helpers
 
         public static void InitializeResourceService()
         {
+            DependencyService.Register<ICheckInService, CheckInService>();
+            DependencyService.Register<IEmployeeService, EmployeeService>();
         }
 
         #endregion

@@ -13,7 +13,6 @@ using TalveNex.TimeManagerApp.Shared.Extensions;
 using TalveNex.TimeManagerApp.Shared.Helpers;
 using TalveNex.TimeManagerApp.Shared.Interfaces;
 using TalveNex.TimeManagerApp.Shared.Models;
-using TalveNex.TimeManagerApp.Shared.Resources;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -84,7 +83,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
 
             // The position is read before the connectivity check, so a check-in stored offline
             // still carries the place and time it was made.
-            var pos = await LocationSvc.GetLatestPosition();
+            var pos = await LocationSvc.GetLatestPosition(true);
             requestData.WorkSiteId = DetermineWorkSite(pos).ToUpperString();
             requestData.SetPosition(pos, "CheckIn");
 
@@ -277,7 +276,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 AppVersion = App.AppVersion.ToString()
             };
 
-            var pos = await LocationSvc.GetLatestPosition();
+            var pos = await LocationSvc.GetLatestPosition(true);
             requestData.SetPosition(pos, "CheckInUpdate");
             #endregion Prepare CheckIn Update Request
 
@@ -308,7 +307,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 ,
                 AppVersion = App.AppVersion.ToString()
             };
-            var pos = await LocationSvc.GetLatestPosition();
+            var pos = await LocationSvc.GetLatestPosition(true);
             requestData.SetPosition(pos, "CheckOut");
 
             #endregion Prepare CheckOut Request Data
@@ -613,7 +612,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 ,
                 AppVersion = App.AppVersion.ToString()
             };
-            var pos = await LocationSvc.GetLatestPosition();
+            var pos = await LocationSvc.GetLatestPosition(true);
             requestData.SetPosition(pos, "CheckOutInternal");
 
             if (pendingCheckOut != null)

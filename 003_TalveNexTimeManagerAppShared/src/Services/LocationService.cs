@@ -28,7 +28,6 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using TalveNex.Toolkit.Base.Extensions;
 using TalveNex.Toolkit.Base.Helpers;
-using TalveNex.Toolkit.Base.Models;
 using TalveNex.Toolkit.XamarinForms.Interfaces;
 using Xamarin.Essentials;
 using Settings = TalveNex.TimeManagerApp.Shared.Helpers.Settings;

@@ -15,7 +15,10 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             new HomeMenuItem {Id = MenuItemType.Browse, Title = "Home"},
             new HomeMenuItem {Id = MenuItemType.Settings, Title = "Instellingen"},
             new HomeMenuItem {Id = MenuItemType.Logout, Title = "Afmelden"},
-            new HomeMenuItem {Id = MenuItemType.About, Title = "Over Selvazo werkt"}
+            new HomeMenuItem {Id = MenuItemType.About, Title = "Over Selvazo werkt"},
+            new HomeMenuItem {Id = MenuItemType.Debug, Title = "Debug"},
+            new HomeMenuItem {Id = MenuItemType.DebugTripData, Title = "Debug tripdata"},
+            new HomeMenuItem {Id = MenuItemType.SyncDebug, Title = "Sync debug"}
         };
 
         public MenuViewModel()

@@ -4,7 +4,6 @@ using TalveNex.TimeManagerApp.Library;
 using TalveNex.TimeManagerApp.Library.Models;
 using TalveNex.TimeManagerApp.Library.RequestObjects;
 using TalveNex.TimeManagerApp.Library.ResponseObjects;
-using TalveNex.TimeManagerApp.Library.ViewModels;
 
 using TalveNex.TimeManagerApp.Shared;
 using TalveNex.TimeManagerApp.Shared.Helpers;
@@ -28,7 +27,6 @@ using static TalveNex.TimeManagerApp.Shared.Helpers.AppCenterHelper;
 using System.Linq;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Runtime.CompilerServices;
-using static TalveNex.TimeManagerApp.Shared.Helpers.BlueToothHelper;
 
 namespace TalveNex.TimeManagerApp.Shared.ViewModels {
     /// <summary>

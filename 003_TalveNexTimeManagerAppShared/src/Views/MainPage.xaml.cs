@@ -2,12 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using TalveNex.Toolkit.Base.Helpers;
+using TalveNex.TimeManagerApp.Shared.Enums;
 using TalveNex.TimeManagerApp.Shared.EventArguments;
 using TalveNex.TimeManagerApp.Shared.Extensions;
 using TalveNex.TimeManagerApp.Shared.Helpers;
 using TalveNex.TimeManagerApp.Shared.Models;
 using TalveNex.TimeManagerApp.Shared.ViewModels;
 using TalveNex.TimeManagerApp.Shared.Views.Base;
+using TalveNex.TimeManagerApp.Shared.Views.Diag;
 using Microsoft.AppCenter.Analytics;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -252,16 +254,25 @@ namespace TalveNex.TimeManagerApp.Shared.Views
 
             switch (id)
             {
-                case (int)MenuItems.UserSettings:
+                case (int)MenuItemType.Settings:
                     await NavigateToPage<UserSettingsPage>();
                     break;
-                case (int)MenuItems.Logout:
+                case (int)MenuItemType.Logout:
                     await NavigateToPage<LogoutPage>();
                     break;
-                case (int)MenuItems.About:
+                case (int)MenuItemType.About:
                     await NavigateToPage<AboutPage>();
                     break;
-                case (int)MenuItems.UserPage:
+                case (int)MenuItemType.Debug:
+                    await NavigateToPage<DebugPage>();
+                    break;
+                case (int)MenuItemType.DebugTripData:
+                    await NavigateToPage<DebugTripDataPage>();
+                    break;
+                case (int)MenuItemType.SyncDebug:
+                    await NavigateToPage<SyncDebugPage>();
+                    break;
+                case (int)MenuItemType.Browse:
                 // Unknown ids fall through to the user page.
                 default:
                     await NavigateToPage<UserPage>();

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using TalveNex.TimeManagerApp.Library.Model.Base;
 using TalveNex.TimeManagerApp.Shared.ViewModels;
 using TalveNex.TimeManagerApp.Shared.Views.Base;
 

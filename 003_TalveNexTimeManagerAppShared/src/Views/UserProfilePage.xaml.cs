@@ -6,7 +6,6 @@ using TalveNex.TimeManagerApp.Shared.Views.Base;
 
 namespace TalveNex.TimeManagerApp.Shared.Views
 {
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
 	public partial class UserProfilePage : BaseContentPage
 	{
 

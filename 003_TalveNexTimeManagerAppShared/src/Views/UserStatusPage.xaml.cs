@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using TalveNex.TimeManagerApp.Shared.Services.Api.Http;
 using TalveNex.TimeManagerApp.Shared.Views.Base;
 using TalveNex.TimeManagerApp.Shared.ViewModels;
 

@@ -54,3 +54,14 @@ namespace TalveNex.Toolkit.Base.Helpers
         }
     }
 }
+
+namespace TalveNex.Toolkit.Helpers
+{
+    /// <summary>
+    /// The same base class under the toolkit's shorter namespace; inside namespaces below TalveNex the
+    /// alias <c>Toolkit.Helpers.Observable</c> resolves here.
+    /// </summary>
+    public abstract class Observable : Base.Helpers.Observable
+    {
+    }
+}

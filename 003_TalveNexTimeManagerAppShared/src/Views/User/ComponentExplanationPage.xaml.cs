@@ -7,17 +7,8 @@ using Xamarin.Forms.Internals;
 
 using Acr.UserDialogs;
 
-using TalveNex.Toolkit.TalveNex.Messaging;
 using TalveNex.TimeManagerApp.Shared.Controls;
 using TalveNex.Toolkit.XamarinForms;
-using TalveNex.TimeManagerApp.Shared.Models.User;
-using TalveNex.TimeManagerApp.Shared.Markup;
-using TalveNex.Toolkit.Update;
-using TalveNex.Toolkit.TalveNex.TimeApp;
-using TalveNex.Toolkit.TalveNex.Serial;
-using TalveNex.Toolkit.TalveNex;
-using TalveNex.TimeManagerApp.Shared.Controls.Maps;
-using TalveNex.TimeManagerApp.Shared.Devices;
 
 namespace TalveNex.TimeManagerApp.Shared.Views.User
 {
