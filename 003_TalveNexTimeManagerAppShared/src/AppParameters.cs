@@ -25,7 +25,7 @@ namespace TalveNex.TimeManagerApp.Shared
         /// <summary>
         /// URL of the Azure backend.
         /// </summary>
-        public static readonly Uri AzureBackendUrl = new Uri("https://timemanager-backend.example");
+        public static readonly Uri AzureBackendUrl = new Uri(Environment.GetEnvironmentVariable("TIMEMANAGER_BACKEND_URL") ?? "https://timemanager-backend.example");
 
         /// <summary>
         /// URL of intervening server.
@@ -93,7 +93,7 @@ namespace TalveNex.TimeManagerApp.Shared
         /// <summary>
         /// <see cref="Uri"/> of the Microsoft Graph API.
         /// </summary>
-        public static readonly Uri MsGraphBaseUrl = new Uri("https://graph.microsoft.com");
+        public static readonly Uri MsGraphBaseUrl = new Uri(Environment.GetEnvironmentVariable("TIMEMANAGER_GRAPH_URL") ?? "https://graph.microsoft.com");
 
         /// <summary>
         /// <see cref="Uri"/> of users's photo on Microsoft Graph API.
@@ -181,7 +181,7 @@ namespace TalveNex.TimeManagerApp.Shared
             /// <summary>
             /// Salto KS Server Base URL for GraphQL datasource
             /// </summary>
-            public static readonly Uri DoorServiceBaseUrl = new Uri(@"https://clp-accept-user.pelnerel.com");
+            public static readonly Uri DoorServiceBaseUrl = new Uri(Environment.GetEnvironmentVariable("TIMEMANAGER_DOORSERVICE_URL") ?? @"https://clp-accept-user.pelnerel.com");
 
             /// <summary>
             /// Salto KS Server URL for OpenID Connect grants check and profile fetch.
