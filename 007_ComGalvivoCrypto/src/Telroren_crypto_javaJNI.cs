@@ -3,6 +3,12 @@ namespace Com.Galvivo.Crypto {
 	[global::Android.Runtime.Register ("com/galvivo/crypto/telroren_crypto_javaJNI", DoNotGenerateAcw=true)]
 	public partial class Telroren_crypto_javaJNI : global::Java.Lang.Object {
 		/// <summary>
+		/// The one member table of this class, shared by all its partial pieces: every static
+		/// call below and in Telroren_crypto_javaJNI.2-5 is looked up through it by name.
+		/// </summary>
+		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/galvivo/crypto/telroren_crypto_javaJNI", typeof (Telroren_crypto_javaJNI));
+
+		/// <summary>
 		/// Handle of the Java class, shared by every call through _members. It is not an instance
 		/// handle.
 		/// </summary>

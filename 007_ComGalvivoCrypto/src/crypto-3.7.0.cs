@@ -41,7 +41,7 @@ namespace Com.Galvivo.Crypto {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvivo.crypto']/class[@name='TelrorenCipherBase']/constructor[@name='TelrorenCipherBase' and count(parameter)=0]"
 	[Register (".ctor", "()V", "")]
-	public TelrorenCipherBase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+	public unsafe TelrorenCipherBase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 	{
 		// A handle is already set when the Java side created this object first and is now binding
 		// it to managed code. Creating a second Java instance here would leave two peers for one

@@ -6,6 +6,31 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Galvivo.Sdk.Device {
+	/// <summary>
+	/// Binds the Java interface com/galvivo/sdk/device/DeviceManager (the device's model, name and
+	/// system), declared nowhere else; Java objects that have no managed peer are wrapped by
+	/// IDeviceManagerInvoker.
+	/// </summary>
+	[Register ("com/galvivo/sdk/device/DeviceManager", "", "Com.Galvivo.Sdk.Device.IDeviceManagerInvoker")]
+	public interface IDeviceManager : IJavaObject, IDisposable, IJavaPeerable {
+
+		string DeviceModel {
+			[Register ("getDeviceModel", "()Ljava/lang/String;", "GetGetDeviceModelHandler:Com.Galvivo.Sdk.Device.IDeviceManagerInvoker, GalviVo.SDK.Droid")] get;
+		}
+
+		string DeviceName {
+			[Register ("getDeviceName", "()Ljava/lang/String;", "GetGetDeviceNameHandler:Com.Galvivo.Sdk.Device.IDeviceManagerInvoker, GalviVo.SDK.Droid")] get;
+		}
+
+		string SystemName {
+			[Register ("getSystemName", "()Ljava/lang/String;", "GetGetSystemNameHandler:Com.Galvivo.Sdk.Device.IDeviceManagerInvoker, GalviVo.SDK.Droid")] get;
+		}
+
+		string SystemVersion {
+			[Register ("getSystemVersion", "()Ljava/lang/String;", "GetGetSystemVersionHandler:Com.Galvivo.Sdk.Device.IDeviceManagerInvoker, GalviVo.SDK.Droid")] get;
+		}
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvivo.sdk.device']/interface[@name='DeviceManager']"
 	[Register ("com/galvivo/sdk/device/DeviceManager", DoNotGenerateAcw=true)]
 	internal class IDeviceManagerInvoker : global::Java.Lang.Object, global::Com.Galvivo.Sdk.Device.IDeviceManager {

@@ -28,6 +28,7 @@ namespace Com.Pelnerel.Claysdk.Api {
 		void OpenDoor (string? mkey, global::Com.Pelnerel.Claysdk.Api.ILockDiscoveryCallback? callback);
 	}
 
+#if DUPLICATE_API_INVOKERS // a second copy of this invoker; the one in PelneRel.SDK.Droid.cs is built
 	/// <summary>
 	/// This invoker wraps a Java object that implements IClaySDK but has no managed class of its
 	/// own. DoNotGenerateAcw stops a second Java class being generated for the interface.
@@ -138,6 +139,7 @@ namespace Com.Pelnerel.Claysdk.Api {
 		}
 
 	}
+#endif
 }
 
 namespace Com.Pelnerel.Claysdk.Api {
@@ -166,6 +168,7 @@ namespace Com.Pelnerel.Claysdk.Api {
 		void OnSuccess ();
 	}
 
+#if DUPLICATE_API_INVOKERS // a second copy of this invoker; the one in PelneRel.SDK.Droid.cs is built
 	[global::Android.Runtime.Register ("com/pelnerel/claysdk/api/ILockDiscoveryCallback", DoNotGenerateAcw=true)]
 	internal class ILockDiscoveryCallbackInvoker : global::Java.Lang.Object, ILockDiscoveryCallback {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pelnerel/claysdk/api/ILockDiscoveryCallback", typeof (ILockDiscoveryCallbackInvoker));
@@ -265,6 +268,7 @@ namespace Com.Pelnerel.Claysdk.Api {
 		}
 
 	}
+#endif
 }
 
 namespace Com.Pelnerel.Claysdk.Internal.Keystore {
@@ -345,7 +349,7 @@ namespace Com.Pelnerel.Claysdk.Internal.Keystore {
 		}
 #pragma warning restore 0169
 
-		public global::Javax.Crypto.Cipher? Cipher {
+		public unsafe global::Javax.Crypto.Cipher? Cipher {
 			get {
 				const string __id = "getCipher.()Ljavax/crypto/Cipher;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
@@ -371,7 +375,7 @@ namespace Com.Pelnerel.Claysdk.Internal.Keystore {
 		}
 #pragma warning restore 0169
 
-		public global::Java.Security.KeyStore? Keystore {
+		public unsafe global::Java.Security.KeyStore? Keystore {
 			get {
 				const string __id = "getKeystore.()Ljava/security/KeyStore;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);

@@ -56,7 +56,7 @@ namespace Com.Pelnerel.Claysdk.Internal {
 				JniArgumentValue* __args = stackalloc JniArgumentValue[2];
 				__args[0] = new JniArgumentValue(native_tag);
 				// A null exception becomes a Java null instead of failing.
-				__args[1] = new JniArgumentValue((e == null) ? IntPtr.Zero : ((global::Java.Lang.Object)e).Handle);
+				__args[1] = new JniArgumentValue((e == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable)e).Handle);
 				_members.StaticMethods.InvokeVoidMethod(__id, __args);
 			} finally {
 				// Released in finally so the tag string does not leak when the Java call throws.

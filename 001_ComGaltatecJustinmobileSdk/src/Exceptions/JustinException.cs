@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Galtatec.Justinmobile.Sdk.Exceptions {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galtatec.justinmobile.sdk.exceptions']/class[@name='JustinException']"
+	[global::Android.Runtime.Register ("com/galtatec/justinmobile/sdk/exceptions/JustinException", DoNotGenerateAcw=true)]
+	public partial class JustinException : global::Java.Lang.Exception {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/galtatec/justinmobile/sdk/exceptions/JustinException", typeof (JustinException));
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// The runtime uses this constructor when it wraps a JustinException that comes from Java,
+		/// for example the one passed to OnFailure.
+		/// </summary>
+		protected JustinException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

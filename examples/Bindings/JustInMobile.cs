@@ -1,0 +1,24 @@
+// Example call into Calteto.JustInMobile.SDK (001): the SDK's Java classes are not on this device,
+// so the Java side raises java.lang.NoClassDefFoundError.
+using System;
+using Com.Galtatec.Justinmobile.Sdk.Common;
+
+/// <summary>
+/// Builds lock opening parameters with the SDK's builder.
+/// </summary>
+internal static class JustInMobileExample
+{
+    public static void Run()
+    {
+        const string call = "Calteto.JustInMobile.SDK: new LockOpeningParams.Builder().SetOpeningMode(1).Build()";
+        try
+        {
+            LockOpeningParams parameters = new LockOpeningParams.Builder().SetOpeningMode(1).Build();
+            Console.WriteLine($"{call} returned opening mode {parameters.OpeningMode}");
+        }
+        catch (Java.Lang.Throwable e)
+        {
+            Console.WriteLine($"{call} raised {e}");
+        }
+    }
+}

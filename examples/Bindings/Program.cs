@@ -1,0 +1,31 @@
+// Examples of the binding libraries on the Mono.Android stand-in: one public call per library, printing
+// what came back or the Java exception the Java side raised.
+using System;
+
+/// <summary>
+/// <c>dotnet run --project examples/Bindings -- 001|004|006|007</c> (no argument runs all four).
+/// </summary>
+internal static class Program
+{
+    public static int Main(string[] args)
+    {
+        var which = args.Length > 0 ? args[0] : "all";
+        var known = false;
+        if (which == "001" || which == "all") { known = true; JustInMobileExample.Run(); }
+        if (which == "004" || which == "all") { known = true; ClayExample.Run(); }
+        if (which == "006" || which == "all") { known = true; GalvivoExamples.RunSdk(); }
+        if (which == "007" || which == "all") { known = true; GalvivoExamples.RunCrypto(); }
+        if (!known)
+        {
+            Console.Error.WriteLine("usage: Bindings [001|004|006|007]");
+            return 2;
+        }
+
+        foreach (var call in Java.Interop.JavaVm.Calls)
+        {
+            Console.WriteLine($"  java call: {call}");
+        }
+
+        return 0;
+    }
+}
