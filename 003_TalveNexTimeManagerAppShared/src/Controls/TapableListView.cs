@@ -17,7 +17,7 @@ namespace TalveNex.TimeManagerApp.Shared.Controls
 		/// </summary>
 		public TapableListView()
 		{
-			Xamarin.Forms.PlatformConfiguration.WindowsSpecific.ListView.SetSelectionMode(this, ListViewSelectionMode.Accessible);
+			Xamarin.Forms.PlatformConfiguration.WindowsSpecific.ListView.SetSelectionMode(this, Xamarin.Forms.PlatformConfiguration.WindowsSpecific.ListViewSelectionMode.Accessible);
 			ItemTapped += OnItemTapped;
 		}
 
