@@ -1,0 +1,35 @@
+using System.Threading.Tasks;
+
+using Android.Util;
+
+using TalveNex.TimeManagerApp.Shared.Interfaces;
+
+namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
+{
+    /// <summary>
+    /// Starts and stops the app's geofencing; no geofences are defined, so only the running state changes.
+    /// </summary>
+    [Android.Runtime.Preserve(AllMembers = true)]
+    public class GeofenceHelper : IGeofenceHelper
+    {
+        const string TAG = "Geofence";
+
+        public GeofenceHelper() { }
+
+        public bool IsRunning { get; private set; }
+
+        public Task StartService()
+        {
+            IsRunning = true;
+            Log.Info(TAG, "Geofencing started");
+            return Task.CompletedTask;
+        }
+
+        public Task StopService()
+        {
+            IsRunning = false;
+            Log.Info(TAG, "Geofencing stopped");
+            return Task.CompletedTask;
+        }
+    }
+}
