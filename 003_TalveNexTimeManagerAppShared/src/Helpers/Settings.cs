@@ -792,7 +792,8 @@ namespace TalveNex.TimeManagerApp.Shared.Helpers
             {
                 try
                 {
-                    temp = Preferences.Get(propertyName, defaultValue);
+                    if (Preferences.ContainsKey(propertyName))
+                        temp = Preferences.Get(propertyName, defaultValue);
                 }
                 catch (Exception ex)
                 {
