@@ -1,0 +1,182 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace TimeManager.Tests
+{
+    /// <summary>
+    /// J19 door unlock, J22 log out, J24 sleep and resume, and the device token rule, from MainActivity on.
+    /// </summary>
+    [Collection(nameof(PhoneCollection))]
+    public class DoorAndSessionTests
+    {
+        [Fact]
+        public void Door_page_shows_only_the_in_development_text_to_a_plain_user()
+        {
+            using var backend = new Backend();
+            using var phone = Phone.SignedIn(backend);
+
+            var screen = phone.Do("tap Deur openen", "ontwikkeling");
+
+            Assert.DoesNotContain("Register device", screen);
+            Assert.DoesNotContain("/v1.1/", backend.Output);
+        }
+
+        [Fact]
+        public void Door_test_user_registers_gets_a_mobile_key_and_opens_the_door_through_the_lock()
+        {
+            using var backend = new Backend();
+            // The door service's sign-in (meant to be empty in the app) would have stored this access token.
+            var folder = DataFolderWith("SecStoragePlugin_Salto-AccessToken", Jwt(DateTimeOffset.UtcNow.AddHours(1)));
+            using var phone = SignIn(new Phone(backend, folder), "app.test.1@customer.example");
+
+            phone.Do("tap Deur openen", "[button] Open door");
+            Assert.Contains("Status: Unable to open door...", phone.Do("tap Open door", "Status: Unable"));
+            phone.Do("tap Register device", "Register device (disabled)");
+            backend.WaitFor("/mkey 200");
+            Assert.Contains("POST /v1.1/me/devices 200", backend.Output);
+            Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
+
+            // Leaving disposes the door service; coming back initialises it again on the kept registration and key.
+            phone.Do("back", "[button] Mijn status");
+            phone.Do("tap Deur openen", "Register device (disabled)");
+            Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
+            Assert.Single(Regex.Matches(backend.Output, "/mkey 200"));
+        }
+
+        [Fact]
+        public void Door_registration_with_an_expired_access_token_is_refused_and_stays_unregistered()
+        {
+            using var backend = new Backend();
+            var folder = DataFolderWith("SecStoragePlugin_Salto-AccessToken", Jwt(DateTimeOffset.UtcNow.AddHours(-1)));
+            using var phone = SignIn(new Phone(backend, folder), "app.test.1@customer.example");
+            phone.Do("tap Deur openen", "[button] Open door");
+
+            phone.Do("tap Register device");
+            backend.WaitFor("POST /v1.1/me/devices 401");
+
+            Assert.Contains("[button] Register device\n", phone.Do("", "[button] Open door"));
+            Assert.Null(phone.Preference("SecStoragePlugin_Salto-DeviceRegistration"));
+            Assert.DoesNotContain("/mkey", backend.Output);
+        }
+
+        [Fact]
+        public void Logging_out_checks_out_unregisters_push_and_clears_the_user_but_keeps_the_device()
+        {
+            using var backend = new Backend();
+            using var phone = Phone.SignedIn(backend);
+            phone.Do("gps 52.09 5.12");
+            phone.Do("tap Check-In", "[button] Check-Out");
+            var deviceId = phone.Preference("DeviceId");
+            var pushToken = phone.Preference("PushToken");
+
+            phone.Do("menu", "Afmelden");
+            phone.Do("tap Afmelden", "[button] Logout");
+            var screen = phone.Do("tap Logout", "[button] Aanmelden");
+
+            Assert.Contains("Geofencing stopped", screen);
+            Assert.Contains("POST /api/CheckIn/CheckOut 200", backend.Output);
+            Assert.Contains("DELETE /push/installations/", backend.Output);
+            Poll.Until(() => phone.Preference("DeviceId") == deviceId);
+            Assert.Equal(File.ReadAllText(Path.Combine(phone.DataFolder, "android_id")).Trim(), deviceId);
+            Assert.Equal(pushToken, phone.Preference("PushToken"));
+            Assert.Equal("False", phone.Preference("FirstRun"));
+            Assert.Null(phone.Preference("MobileUserName"));
+            Assert.Null(phone.Preference("MobileUserToken"));
+            Assert.Null(phone.Preference("DeviceToken"));
+            Assert.Equal("[]", File.ReadAllText(Path.Combine(phone.DataFolder, "msal-cache.json")).Trim());
+
+            // Back from the background, the device token cleared by the logout is asked again.
+            phone.Do("sleep");
+            phone.Do("resume");
+            backend.WaitFor("POST /api/Device/RequestToken 200");
+            Assert.Equal(2, Regex.Matches(backend.Output, "RequestToken 200").Count);
+        }
+
+        [Fact]
+        public void Sleep_saves_the_running_trip_and_resume_registers_push_again_keeping_a_valid_device_token()
+        {
+            using var backend = new Backend();
+            using var phone = Phone.SignedIn(backend);
+            phone.Do("gps 52.09 5.12");
+            phone.Do("tap Mijn trips", "[button] Start Tripmeter");
+            phone.Do("tap Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Do("gps 52.10 5.12");
+            phone.Do("gps 52.11 5.12", "1.112 km");
+            Assert.Equal("0", phone.Preference("TripDistance"));
+
+            phone.Do("sleep");
+            Poll.Until(() => phone.Preference("TripDistance").StartsWith("1.11"));
+            Assert.Equal("True", phone.Preference("IsRecordingTrip"));
+            Assert.NotNull(phone.Preference("TripId"));
+
+            var pushes = Regex.Matches(backend.Output, "PUT /push/installations").Count;
+            phone.Do("resume");
+            Poll.Until(() => Regex.Matches(backend.Output, "PUT /push/installations").Count == pushes + 1);
+            Assert.Single(Regex.Matches(backend.Output, "RequestToken 200"));
+        }
+
+        [Fact]
+        public void Start_asks_a_device_token_for_another_installation_or_a_malformed_token_only()
+        {
+            using var backend = new Backend();
+            var installation = Guid.NewGuid().ToString();
+            var folder = DataFolderWith("MobileInstallationId", Guid.NewGuid().ToString(), "DeviceToken", "a.b.c");
+            File.WriteAllText(Path.Combine(folder, "installation-id"), installation);
+            var phone = new Phone(backend, folder);
+            try
+            {
+                backend.WaitFor("POST /api/Device/RequestToken 200");
+                Poll.Until(() => phone.Preference("MobileInstallationId") == installation);
+
+                // Now stored for this installation and well formed: the next start keeps it.
+                phone = phone.Restart();
+                phone.WaitFor("[button] Ja");
+                Thread.Sleep(2000);
+                Assert.Single(Regex.Matches(backend.Output, "RequestToken 200"));
+            }
+            finally
+            {
+                phone.Dispose();
+            }
+
+            var twoParts = DataFolderWith("MobileInstallationId", installation, "DeviceToken", "a.b");
+            File.WriteAllText(Path.Combine(twoParts, "installation-id"), installation);
+            using var second = new Phone(backend, twoParts);
+            Poll.Until(() => Regex.Matches(backend.Output, "RequestToken 200").Count == 2);
+        }
+
+        /// <summary>A new data folder whose preferences hold the given string keys and values.</summary>
+        private static string DataFolderWith(params string[] keysAndValues)
+        {
+            var folder = Directory.CreateTempSubdirectory("timemanager-").FullName;
+            var preferences = new JsonObject();
+            for (var i = 0; i < keysAndValues.Length; i += 2)
+                preferences[keysAndValues[i]] = new JsonObject { ["type"] = "string", ["value"] = keysAndValues[i + 1] };
+            File.WriteAllText(Path.Combine(folder, "preferences.json"), preferences.ToJsonString());
+            return folder;
+        }
+
+        /// <summary>An unsigned bearer JWT for the door test user, expiring at <paramref name="expires"/>.</summary>
+        private static string Jwt(DateTimeOffset expires)
+        {
+            static string Part(string json) => Convert.ToBase64String(Encoding.UTF8.GetBytes(json)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            return Part("{\"alg\":\"none\",\"typ\":\"JWT\"}") + "." +
+                Part($"{{\"upn\":\"app.test.1@customer.example\",\"exp\":{expires.ToUnixTimeSeconds()}}}") + ".";
+        }
+
+        private static Phone SignIn(Phone phone, string email)
+        {
+            phone.WaitFor("[button] Ja");
+            phone.Do("tap Ja", "[button] Aanmelden");
+            phone.Do("type " + email);
+            phone.Do("tap Aanmelden", "Klik om verder te gaan");
+            phone.Do("tap Klik om verder te gaan", "[button] Mijn status");
+            return phone;
+        }
+    }
+}
