@@ -120,7 +120,7 @@ namespace TimeManager.Tests
             Assert.Contains("== Mijn profiel ==", profile);
             Assert.Contains("Functie: Monteur buitendienst", profile);
             Assert.Contains("Leidinggevende: Petra Jansen", profile);
-            Assert.Contains("GET /beta/users/jan.devries@customer.example/photo/$value?size=240x240 200", backend.Output);
+            backend.WaitFor("GET /beta/users/jan.devries@customer.example/photo/$value?size=240x240 200");
         }
 
         [Fact]
