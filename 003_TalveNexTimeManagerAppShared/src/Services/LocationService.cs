@@ -475,6 +475,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 await CrossGeolocator.Current.StopListeningAsync().ConfigureAwait(true);
             var startedSuccessfully = false;
             _hasMorePoints = null;
+            DistanceTraveled = 0;
             // TripStart is set before listening starts, so it is also what CreateTrip records. It
             // is reset to MinValue if starting fails.
             TripStart = DateTimeOffset.Now;
