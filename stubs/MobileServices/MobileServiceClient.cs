@@ -80,7 +80,7 @@ namespace Microsoft.WindowsAzure.MobileServices
             MobileAppUri = mobileAppUri.AbsoluteUri.EndsWith("/") ? mobileAppUri : new Uri(mobileAppUri.AbsoluteUri + "/");
 
             // Chain the handlers in the given order in front of the network handler.
-            HttpMessageHandler inner = new HttpClientHandler();
+            HttpMessageHandler inner = new DeviceNetworkHandler { InnerHandler = new HttpClientHandler() };
             foreach (var handler in Enumerable.Reverse(handlers ?? new HttpMessageHandler[0]))
             {
                 if (handler is DelegatingHandler delegating)
@@ -248,6 +248,20 @@ namespace Microsoft.WindowsAzure.MobileServices
             if (parameters == null || parameters.Count == 0)
                 return string.Empty;
             return "?" + string.Join("&", parameters.Select(p => p.Key + "=" + Uri.EscapeDataString(p.Value ?? string.Empty)));
+        }
+    }
+
+    /// <summary>
+    /// The phone's network: while the device's network is off (Xamarin.Essentials stand-in), a request fails
+    /// as it does on a device without a connection.
+    /// </summary>
+    internal sealed class DeviceNetworkHandler : DelegatingHandler
+    {
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            if (Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
+                return Task.FromException<HttpResponseMessage>(new HttpRequestException("The device has no network connection."));
+            return base.SendAsync(request, cancellationToken);
         }
     }
 
