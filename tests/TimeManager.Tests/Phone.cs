@@ -123,6 +123,17 @@ namespace TimeManager.Tests
             DataFolder = dataFolder;
         }
 
+        /// <summary>
+        /// A phone on <paramref name="dataFolder"/> whose app process also gets <paramref name="environment"/>
+        /// (e.g. HOME: the app's documents folder is HOME/Documents). <see cref="Restart"/> drops it.
+        /// </summary>
+        public Phone(Backend backend, string dataFolder, IDictionary<string, string> environment)
+            : base("AndroidLauncher", "AndroidLauncher.dll", "", Environment(backend, dataFolder).Concat(environment).ToDictionary(pair => pair.Key, pair => pair.Value))
+        {
+            _backend = backend;
+            DataFolder = dataFolder;
+        }
+
         public string DataFolder { get; }
 
         private static Dictionary<string, string> Environment(Backend backend, string dataFolder) => new Dictionary<string, string>
