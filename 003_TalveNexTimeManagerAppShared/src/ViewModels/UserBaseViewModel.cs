@@ -47,15 +47,23 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels {
         protected UserBaseViewModel() : base() {
             CheckInCmd = new Command(ExecCheckIn, CanCheckIn);
             CheckOutCmd = new Command(ExecCheckOut, CanCheckOut);
+        }
 
+        protected override void OnPageAppearing() {
             // Subsribe to connectivity changes when this page is active (see: https://docs.microsoft.com/en-us/xamarin/essentials/connectivity)
             Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+            base.OnPageAppearing();
         }
 
         /// <summary>
-        /// Finalizer runs only once nothing references this object, and the static event
-        /// subscription keeps it referenced, so this unsubscribe cannot be relied on to run.
+        /// Unsubscribes when the page leaves the screen, so only the shown page replays the pending
+        /// check-in/out (the static event would keep every earlier page's view model subscribed).
         /// </summary>
+        protected override void OnPageDisappearing() {
+            Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+            base.OnPageDisappearing();
+        }
+
         ~UserBaseViewModel(){
             // ensure unsubscribe from connectivity changes
             Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
