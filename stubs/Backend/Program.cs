@@ -22,7 +22,7 @@ namespace TimeManager.Backend
 {
     /// <summary>
     /// Starts the backend and prints the bound URL as the first line of stdout
-    /// (<c>Listening on http://127.0.0.1:PORT</c>), then one line per request.
+    /// (<c>Listening on http://127.0.0.1:PORT</c>), then one line per request (and one per stored check-in).
     /// </summary>
     public static class Program
     {
