@@ -7,7 +7,7 @@ using TalveNex.TimeManagerApp.Shared.Interfaces;
 namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
 {
     /// <summary>
-    /// Starts and stops the app's geofencing; no geofences are defined, so only the running state changes.
+    /// Starts and stops the app's geofencing; no geofences are defined, so only the device log shows it.
     /// </summary>
     [Android.Runtime.Preserve(AllMembers = true)]
     public class GeofenceHelper : IGeofenceHelper
@@ -16,18 +16,14 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
 
         public GeofenceHelper() { }
 
-        public bool IsRunning { get; private set; }
-
         public Task StartService()
         {
-            IsRunning = true;
             Log.Info(TAG, "Geofencing started");
             return Task.CompletedTask;
         }
 
         public Task StopService()
         {
-            IsRunning = false;
             Log.Info(TAG, "Geofencing stopped");
             return Task.CompletedTask;
         }
