@@ -1,5 +1,6 @@
-// Example call into Calteto.JustInMobile.SDK (001): the SDK's Java classes are not on this device,
-// so the Java side raises java.lang.NoClassDefFoundError.
+// Example call into Calteto.JustInMobile.SDK (001): builds lock opening parameters and prints the opening
+// mode they return. On this device a small Java-side stand-in, stubs/Mono.Android/JustInMobileSdk.cs
+// (LockOpeningParams and its Builder), answers.
 using System;
 using Com.Galtatec.Justinmobile.Sdk.Common;
 

@@ -1,5 +1,6 @@
-// Examples of the binding libraries on the Mono.Android stand-in: one public call per library, printing
-// what came back or the Java exception the Java side raised.
+// Examples of the binding libraries on the Mono.Android stand-in: one short example per library, printing
+// what came back or the Java exception the Java side raised. The Java side of each SDK is a small stand-in
+// in stubs/Mono.Android (ClayLockDevice.cs, JustInMobileSdk.cs, GalvivoSdk.cs, TelrorenCrypto.cs).
 using System;
 
 /// <summary>

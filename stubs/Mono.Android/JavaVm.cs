@@ -167,6 +167,9 @@ namespace Java.Interop
         {
             RegisterJavaLang();
             ClayLockDevice.Register();
+            JustInMobileSdk.Register();
+            GalvivoSdk.Register();
+            TelrorenCrypto.Register();
         }
 
         /// <summary>Every call that reached the Java side, oldest first.</summary>

@@ -31,7 +31,7 @@ namespace TimeManager.Tests
         }
 
         [Fact]
-        public void Binding_examples_call_through_the_stand_in_jni_and_the_lock_sdk_reaches_the_lock()
+        public void Binding_examples_call_through_the_stand_in_jni_and_the_java_side_stand_ins_answer()
         {
             var folder = Directory.CreateTempSubdirectory("timemanager-bindings-").FullName;
             var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
@@ -52,7 +52,12 @@ namespace TimeManager.Tests
             Assert.Contains("java call: com/galtatec/justinmobile/sdk/common/LockOpeningParams$Builder.<init>.()V", output);
             Assert.Contains("java call: com/galvivo/sdk/utils/ConvertionUtils.toHex.([B)Ljava/lang/String;", output);
             Assert.Contains("java call: com/galvivo/crypto/TelrorenKeyPair.generateRecommended.()Lcom/galvivo/crypto/TelrorenKeyPair;", output);
-            Assert.Equal(3, output.Split('\n').Count(line => line.Contains(" raised java.lang.NoClassDefFoundError")));
+            Assert.DoesNotContain(output.Split('\n'), line => line.Contains("raised"));
+            Assert.Contains("Calteto.JustInMobile.SDK: new LockOpeningParams.Builder().SetOpeningMode(1).Build() returned opening mode 1\n", output);
+            Assert.Contains("GalviVo.SDK.Droid: ConvertionUtils.ToHex({ 0xCA, 0xFE }) returned \"cafe\"", output);
+            Assert.Contains("keyPair.PublicKey() returned 91 bytes", output);
+            Assert.Contains("TelrorenKeyPair.IsKeyPairMatch(its public key, its private key) returned true", output);
+            Assert.Contains("TelrorenKeyPair.IsKeyPairMatch(a second pair's public key, its private key) returned false", output);
             Assert.Contains("PelneRel.SDK.Droid: ClaySDK.PublicKey returned \"MIIB", output);
             Assert.Contains("  callback: OnPeripheralFound\n  callback: OnSuccess", output);
             Assert.Contains("  callback: OnFailure ErrorCode 5: INVALID_MKEY_ERROR", output);
