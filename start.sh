@@ -22,4 +22,5 @@ done
 echo "backend: $url (log: $log)" >&2
 
 export TIMEMANAGER_BACKEND_URL="$url/" TIMEMANAGER_GRAPH_URL="$url/" TIMEMANAGER_DOORSERVICE_URL="$url/"
+export TIMEMANAGER_DOORSERVICE_IDP_URL="$url/" TIMEMANAGER_DOORSERVICE_REDIRECT_URL="$url/SaltoKs/PostLogin"
 dotnet stubs/AndroidLauncher/bin/Debug/net10.0/AndroidLauncher.dll "$@"

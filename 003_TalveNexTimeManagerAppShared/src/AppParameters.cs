@@ -186,13 +186,13 @@ namespace TalveNex.TimeManagerApp.Shared
             /// <summary>
             /// Salto KS Server URL for OpenID Connect grants check and profile fetch.
             /// </summary>
-            public static readonly Uri IdentityProviderUrl = new Uri(@"https://clp-accept-identityserver.pelnerel.com");
+            public static readonly Uri IdentityProviderUrl = new Uri(Environment.GetEnvironmentVariable("TIMEMANAGER_DOORSERVICE_IDP_URL") ?? @"https://clp-accept-identityserver.pelnerel.com");
 
             /// <summary>
             /// Redirect URL on Intervening Server where browser Salto identity provider will be redirected to for Intervening Server to receive credentials.
             /// </summary>
             /// <value>Intervening server callback URL.</value>
-            public static readonly Uri IdentityProviderRedirectUrl = new Uri(@"https://timemanager-backend.example/SaltoKs/PostLogin");
+            public static readonly Uri IdentityProviderRedirectUrl = new Uri(Environment.GetEnvironmentVariable("TIMEMANAGER_DOORSERVICE_REDIRECT_URL") ?? @"https://timemanager-backend.example/SaltoKs/PostLogin");
 
             /// <summary>
             /// Intervening server OAuth2 client identifier provided by Salto KS.

@@ -1,6 +1,6 @@
 // Plain stand-in for the app's backend, which can't be had here: the Mobile Apps custom API (api/...), the
 // Easy Auth sign-in (/.auth/login/aad), the sync tables (tables/...), push installations, the Graph photo
-// route and the door-service routes, written from the app's callers in 003 and the wire contract
+// route, the door-service routes and its sign-in (identity provider and intervening server), written from the app's callers in 003 and the wire contract
 // agreed with the client replacement (stubs/MobileServices). Listens on loopback only.
 using System;
 using System.Collections.Generic;
@@ -200,6 +200,10 @@ namespace TimeManager.Backend
             app.MapPost("/v1.1/me/devices", async Task<IResult> (HttpContext ctx) =>
                 state.RegisterDoorDevice(ctx.Request, await Reply.ReadBodyAsync<JObject>(ctx.Request)));
             app.MapGet("/v1.1/me/devices/{id}/mkey", (HttpContext ctx, string id) => state.GetMobileKey(ctx.Request, id));
+
+            // Door-service sign-in: the identity provider's authorize endpoint and the intervening server's callback.
+            app.MapGet("/connect/authorize", (HttpContext ctx) => state.AuthorizeDoorUser(ctx.Request.Query));
+            app.MapGet("/SaltoKs/PostLogin", (HttpContext ctx) => state.DoorPostLogin(ctx.Request.Query));
         }
 
         /// <summary>The version from an If-Match header, without its quotes; null when absent.</summary>

@@ -24,43 +24,52 @@ namespace TimeManager.Tests
 
             Assert.DoesNotContain("Register device", screen);
             Assert.DoesNotContain("/v1.1/", backend.Output);
+            Assert.DoesNotContain("/connect/authorize", backend.Output);
         }
 
         [Fact]
-        public void Door_test_user_registers_gets_a_mobile_key_and_opens_the_door_through_the_lock()
+        public void Door_test_user_signs_in_to_the_door_service_registers_gets_a_mobile_key_and_opens_the_door_through_the_lock()
         {
             using var backend = new Backend();
-            // The door service's sign-in (meant to be empty in the app) would have stored this access token.
-            var folder = DataFolderWith("SecStoragePlugin_Salto-AccessToken", Jwt(DateTimeOffset.UtcNow.AddHours(1)));
-            using var phone = SignIn(new Phone(backend, folder), "app.test.1@customer.example");
+            using var phone = Phone.SignedIn(backend, "app.test.1@customer.example");
 
-            phone.Do("tap Deur openen", "[button] Open door");
+            Assert.Contains("[browser] " + backend.Url + "connect/authorize?", phone.Do("tap Deur openen", "[button] Open door"));
+            backend.WaitFor("GET /SaltoKs/PostLogin");
+            Assert.Contains("login_hint=app.test.1@customer.example", backend.Output);
+            Assert.Contains("GET /connect/authorize", backend.Output);
+            Poll.Until(() => phone.Preference("SecStoragePlugin_Salto-RefreshToken") != null);
+            Assert.NotNull(phone.Preference("SecStoragePlugin_Salto-IdToken"));
             Assert.Contains("Status: Unable to open door...", phone.Do("tap Open door", "Status: Unable"));
             phone.Do("tap Register device", "Register device (disabled)");
             backend.WaitFor("/mkey 200");
             Assert.Contains("POST /v1.1/me/devices 200", backend.Output);
             Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
 
-            // Leaving disposes the door service; coming back initialises it again on the kept registration and key.
+            // Leaving disposes the door service; coming back initialises it again on the kept token, registration and key.
             phone.Do("back", "[button] Mijn status");
             phone.Do("tap Deur openen", "Register device (disabled)");
             Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
             Assert.Single(Regex.Matches(backend.Output, "/mkey 200"));
+            Assert.Single(Regex.Matches(backend.Output, "GET /connect/authorize"));
         }
 
         [Fact]
-        public void Door_registration_with_an_expired_access_token_is_refused_and_stays_unregistered()
+        public void Door_sign_in_replaces_an_expired_token_and_a_refused_sign_in_stays_unregistered()
         {
             using var backend = new Backend();
+            // user1 is a door test user that the door service's identity provider does not know.
             var folder = DataFolderWith("SecStoragePlugin_Salto-AccessToken", Jwt(DateTimeOffset.UtcNow.AddHours(-1)));
-            using var phone = SignIn(new Phone(backend, folder), "app.test.1@customer.example");
-            phone.Do("tap Deur openen", "[button] Open door");
+            using var phone = SignIn(new Phone(backend, folder), "user1@customer.example");
 
+            phone.Do("tap Deur openen", "[button] Open door");
+            backend.WaitFor("GET /SaltoKs/PostLogin");
+            Assert.Contains("error=access_denied", backend.Output);
             phone.Do("tap Register device");
             backend.WaitFor("POST /v1.1/me/devices 401");
 
             Assert.Contains("[button] Register device\n", phone.Do("", "[button] Open door"));
             Assert.Null(phone.Preference("SecStoragePlugin_Salto-DeviceRegistration"));
+            Assert.Null(phone.Preference("SecStoragePlugin_Salto-RefreshToken"));
             Assert.DoesNotContain("/mkey", backend.Output);
         }
 

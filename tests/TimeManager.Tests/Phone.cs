@@ -142,6 +142,8 @@ namespace TimeManager.Tests
             ["TIMEMANAGER_BACKEND_URL"] = backend.Url,
             ["TIMEMANAGER_GRAPH_URL"] = backend.Url,
             ["TIMEMANAGER_DOORSERVICE_URL"] = backend.Url,
+            ["TIMEMANAGER_DOORSERVICE_IDP_URL"] = backend.Url,
+            ["TIMEMANAGER_DOORSERVICE_REDIRECT_URL"] = backend.Url + "SaltoKs/PostLogin",
         };
 
         /// <summary>A stored preference of the app (what Settings keeps), as text; null when not stored.</summary>

@@ -38,6 +38,8 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 		private const string MobileKeySeparator = "__==__";
 		private bool _authenticated;
 		private bool _isDoorTestUser;
+		private Uri _authorizeUri;
+		private Uri _callbackUri;
 
 		public DoorUnlockViewModel()
 		{
@@ -163,8 +165,8 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 			}
 
 			if (!_authenticated)
-				Authenticate();
-			else
+				await Authenticate();
+			if (_authenticated)
 			{
 				LoadDeviceRegistration();
 				// Raised after LoadDeviceRegistration so the bound view sees the registration
@@ -275,13 +277,52 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 			}
         }
 
-        private void Authenticate()
+        /// <summary>
+        /// Signs in to the door service in the browser: the identity provider redirects to the intervening
+        /// server, which redeems the code and returns the tokens to the app's callback. A cancelled or
+        /// failed sign-in leaves the page unauthenticated.
+        /// </summary>
+        private async Task Authenticate()
 		{
+			try
+			{
+				var result = await WebAuthenticator.AuthenticateAsync(_authorizeUri, _callbackUri).ConfigureAwait(false);
+				AccessToken = result.AccessToken;
+				IdToken = result.IdToken;
+				RefreshToken = result.RefreshToken;
+				_authenticated = !string.IsNullOrWhiteSpace(AccessToken);
+			}
+			catch (TaskCanceledException)
+			{
+			}
+			catch (Exception e)
+			{
+				Crashes.TrackError(e, new Dict(AppCenterHelper.InitializeViewModelProperties(this, false))
+				{
+					{ "ErrorMessage", "Error signing in to the door service!" },
+				});
+			}
         }
 
+		/// <summary>
+		/// Builds the door service's OpenID Connect authorize request for the signed-in user. The
+		/// identity provider returns the code to the intervening server, and the app's callback URI
+		/// travels in state for the intervening server to send the tokens back to.
+		/// </summary>
 		private void InitializeAuthenticator()
 		{
-			
+			_callbackUri = AppParameters.AzureAppRedirectUrl;
+			var query = new Dictionary<string, string>
+			{
+				{ "client_id", AppParameters.DoorService.ClientId },
+				{ "response_type", "code" },
+				{ "scope", AppParameters.DoorService.Scopes },
+				{ "redirect_uri", AppParameters.DoorService.IdentityProviderRedirectUrl.AbsoluteUri },
+				{ "login_hint", Settings.Current.MobileUserName },
+				{ "state", _callbackUri.AbsoluteUri },
+			};
+			_authorizeUri = new Uri(AppParameters.DoorService.IdentityProviderUrl, "/connect/authorize?" +
+				string.Join("&", query.Select(p => p.Key + "=" + Uri.EscapeDataString(p.Value))));
 		}
 
 		/// <summary>
