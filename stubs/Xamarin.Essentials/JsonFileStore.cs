@@ -81,7 +81,10 @@ namespace Xamarin.Essentials
         void Save()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(_path));
-            File.WriteAllText(_path, _values.ToJsonString());
+            // Written aside and moved over the file, so a reader (or a start after the app was killed)
+            // never sees a half-written file.
+            File.WriteAllText(_path + ".new", _values.ToJsonString());
+            File.Move(_path + ".new", _path, true);
         }
     }
 }
