@@ -33,22 +33,22 @@ namespace TimeManager.Tests
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend, "app.test.1@customer.example");
 
-            Assert.Contains("[browser] " + backend.Url + "connect/authorize?", phone.Do("tap Deur openen", "[button] Open door"));
+            Assert.Contains("[browser] " + backend.Url + "connect/authorize?", phone.Do("tap Deur openen", "[browser] "));
             backend.WaitFor("GET /SaltoKs/PostLogin");
             Assert.Contains("login_hint=app.test.1@customer.example", backend.Output);
             Assert.Contains("GET /connect/authorize", backend.Output);
             Poll.Until(() => phone.Preference("SecStoragePlugin_Salto-RefreshToken") != null);
             Assert.NotNull(phone.Preference("SecStoragePlugin_Salto-IdToken"));
-            Assert.Contains("Status: Unable to open door...", phone.Do("tap Open door", "Status: Unable"));
-            phone.Do("tap Register device", "Register device (disabled)");
+            Assert.Contains("Status: Unable to open door...", phone.Tap("Open door", "Status: Unable"));
+            phone.Tap("Register device", "Register device (disabled)");
             backend.WaitFor("/mkey 200");
             Assert.Contains("POST /v1.1/me/devices 200", backend.Output);
-            Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
+            Assert.Contains("Status: Door opened...", phone.Tap("Open door", "Status: Door opened"));
 
             // Leaving disposes the door service; coming back initialises it again on the kept token, registration and key.
             phone.Do("back", "[button] Mijn status");
-            phone.Do("tap Deur openen", "Register device (disabled)");
-            Assert.Contains("Status: Door opened...", phone.Do("tap Open door", "Status: Door opened"));
+            phone.Tap("Deur openen", "Register device (disabled)");
+            Assert.Contains("Status: Door opened...", phone.Tap("Open door", "Status: Door opened"));
             Assert.Single(Regex.Matches(backend.Output, "/mkey 200"));
             Assert.Single(Regex.Matches(backend.Output, "GET /connect/authorize"));
         }
@@ -79,7 +79,7 @@ namespace TimeManager.Tests
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend);
             phone.Do("gps 52.09 5.12");
-            phone.Do("tap Check-In", "[button] Check-Out");
+            phone.Tap("Check-In", "[button] Check-Out");
             var deviceId = phone.Preference("DeviceId");
             var pushToken = phone.Preference("PushToken");
 
@@ -113,9 +113,10 @@ namespace TimeManager.Tests
             using var phone = Phone.SignedIn(backend);
             phone.Do("gps 52.09 5.12");
             phone.Do("tap Mijn trips", "[button] Start Tripmeter");
-            phone.Do("tap Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
             phone.Do("gps 52.10 5.12");
-            phone.Do("gps 52.11 5.12", "1.112 km");
+            phone.Do("gps 52.11 5.12");
+            phone.Do("wait 1.112 km", "1.112 km");
             Assert.Equal("0", phone.Preference("TripDistance"));
 
             phone.Do("sleep");

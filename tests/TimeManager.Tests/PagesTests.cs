@@ -51,13 +51,13 @@ namespace TimeManager.Tests
             Assert.Matches(@"Aantal afgelegde km's:\n\S+ km", status);
 
             phone.Do("gps 52.0907 5.1214");
-            Tap(phone, "Check-In", "[button] Check-Out");
+            phone.Tap("Check-In", "[button] Check-Out");
             backend.WaitFor("POST /api/CheckIn/Create 200");
             Thread.Sleep(2500);
             var seconds = Regex.Match(phone.Do("", "[button] Check-Out"), @"Tijd sinds laatste check-in\n00:00\n(\d\d)");
             Assert.InRange(int.Parse(seconds.Groups[1].Value), 2, 59);
 
-            Tap(phone, "Check-Out", "[button] Check-In");
+            phone.Tap("Check-Out", "[button] Check-In");
             backend.WaitFor("POST /api/CheckIn/CheckOut 200");
         }
 
@@ -77,7 +77,7 @@ namespace TimeManager.Tests
 
             phone.Do("gps 52.0907 5.1214");
             foreach (var step in new[] { "Check-In", "Check-Out", "Check-In", "Check-Out", "Check-In" })
-                Tap(phone, step, step == "Check-In" ? "[button] Check-Out" : "[button] Check-In");
+                phone.Tap(step, step == "Check-In" ? "[button] Check-Out" : "[button] Check-In");
             phone.Do("tap Mijn overzicht", "[button] Check In/Out");
             phone.Do("tap Check In/Out", "[grid]");
             phone.Do("wait [row]", "[row]");
@@ -186,13 +186,6 @@ namespace TimeManager.Tests
             Assert.Contains($"Apparaat ID: {device}\n", about);
             Assert.Matches(@"Taal instelling: \S", about);
             Assert.Contains("Offset: " + TimeZoneInfo.Local.BaseUtcOffset.ToString("c", CultureInfo.InvariantCulture), about);
-        }
-
-        /// <summary>Taps a button and waits until the page shows <paramref name="until"/> (the app works on after the tap).</summary>
-        private static void Tap(Phone phone, string button, string until)
-        {
-            phone.Do("tap " + button);
-            phone.Do("wait " + until, until);
         }
     }
 }

@@ -160,6 +160,16 @@ namespace TimeManager.Tests
             return WaitFor(until);
         }
 
+        /// <summary>
+        /// Taps <paramref name="button"/> and waits until the page shows <paramref name="until"/>: the app works on
+        /// after the tap, and a change on the same page shows when asked (the console's wait), not by itself.
+        /// </summary>
+        public string Tap(string button, string until)
+        {
+            Do("tap " + button);
+            return Do("wait " + until, until);
+        }
+
         /// <summary>Stops this phone's app and starts it again on the same data.</summary>
         public Phone Restart()
         {

@@ -22,7 +22,7 @@ namespace TimeManager.Tests
             phone.Do("tap Mijn trips", "[button] Start via TMS");
 
             Assert.Contains("[browser] https://tms.customer.example/", phone.Do("tap Start via TMS", "[browser]"));
-            phone.WaitFor("[button] Stop Tripmeter");
+            phone.Do("wait [button] Stop Tripmeter", "[button] Stop Tripmeter");
             backend.WaitFor("POST /tables/UserTripItem 201");
             // The first fix of a run adds no distance; each later one adds its leg.
             phone.Do("gps 52.01 5.0");
@@ -30,7 +30,7 @@ namespace TimeManager.Tests
             phone.Do("gps 52.03 5.0");
             OnScreen(phone, "2.224 km");
             phone.Do("gps 53.00 5.0");
-            phone.Do("tap Stop Tripmeter", "[button] Start Tripmeter");
+            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
 
             backend.WaitFor("PATCH /tables/UserTripItem/");
             // The start position and three fixes; the jump is neither counted nor stored.
@@ -48,14 +48,14 @@ namespace TimeManager.Tests
             phone.Do("back", "[button] Check-In");
             phone.Do("gps 52.00 5.0");
 
-            phone.Do("tap Check-In", "[button] Check-Out");
+            phone.Tap("Check-In", "[button] Check-Out");
             backend.WaitFor("POST /tables/UserTripItem 201");
             phone.Do("gps 52.01 5.0");
             phone.Do("gps 52.02 5.0");
             phone.Do("tap Mijn trips", "[button] Stop Tripmeter");
-            phone.WaitFor("1.112 km");
+            phone.Do("wait 1.112 km", "1.112 km");
             phone.Do("back", "[button] Check-Out");
-            phone.Do("tap Check-Out", "[button] Check-In");
+            phone.Tap("Check-Out", "[button] Check-In");
 
             backend.WaitFor("PATCH /tables/UserTripItem/");
             Assert.Equal(3, Count(backend, "POST /tables/TripPositionItem 201"));
@@ -131,14 +131,14 @@ namespace TimeManager.Tests
             // A trip cut off by the app's end: its fixes are stored but not yet pushed.
             phone.Do("gps 52.00 5.0");
             phone.Do("tap Mijn trips", "[button] Start Tripmeter");
-            phone.Do("tap Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
             phone.Do("gps 52.01 5.0");
             phone.Do("gps 52.02 5.0");
 
             using var again = phone.Restart();
             again.WaitFor("[button] Mijn trips");
             again.Do("tap Mijn trips", "[button] Start Tripmeter");
-            again.Do("tap Start Tripmeter", "[button] Stop Tripmeter");
+            again.Tap("Start Tripmeter", "[button] Stop Tripmeter");
             Poll.Until(() => Count(backend, "PATCH /tables/UserTripItem/") == 2);
             again.Do("back", "[button] Mijn overzicht");
             again.Do("tap Mijn overzicht", "[button] Mijn trips");
@@ -156,10 +156,10 @@ namespace TimeManager.Tests
             var patches = backend == null ? 0 : Count(backend, "PATCH /tables/UserTripItem/");
             phone.Do($"gps {latitudes[0]} 5.0");
             phone.Do("tap Mijn trips", "[button] Start Tripmeter");
-            phone.Do("tap Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
             foreach (var latitude in latitudes.Skip(1))
                 phone.Do($"gps {latitude} 5.0");
-            phone.Do("tap Stop Tripmeter", "[button] Start Tripmeter");
+            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
             phone.Do("back", "[button] Mijn trips");
             if (backend != null)
                 Poll.Until(() => Count(backend, "PATCH /tables/UserTripItem/") > patches);
