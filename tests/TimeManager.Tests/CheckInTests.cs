@@ -21,7 +21,7 @@ namespace TimeManager.Tests
             phone.Do("gps 52.37 4.89");
 
             phone.Do("tap Check-In");
-            Assert.Contains("Tijd sinds laatste check-in", Shown(phone, "[button] Check-Out"));
+            Assert.Contains("Tijd sinds laatste check-in", phone.Shown("[button] Check-Out"));
             var id = Regex.Match(backend.Output, @"check-in (\S+) stored at 52.37 4.89").Groups[1].Value;
             Assert.NotEmpty(id);
             Assert.Contains($"GET /api/CheckIn/History/{id} 200", backend.Output);
@@ -29,7 +29,7 @@ namespace TimeManager.Tests
 
             phone.Do("tap Mijn status", "[button] Check-Out");
             phone.Do("tap Check-Out");
-            Shown(phone, "[button] Check-In");
+            phone.Shown("[button] Check-In");
             Assert.Contains("POST /api/CheckIn/CheckOut 200", backend.Output);
             var stored = History(backend, phone).Single();
             Assert.Equal(id, stored.GetProperty("CheckInId").GetString());
@@ -50,7 +50,7 @@ namespace TimeManager.Tests
             Assert.Contains("Wacht op internet voor check-in", phone.Do("answer Ok", "[notification 6501]"));
             Assert.DoesNotContain("CheckIn/Create", backend.Output);
             phone.Do("network on");
-            Shown(phone, "[button] Check-Out");
+            phone.Shown("[button] Check-Out");
             Assert.Contains("[notification 6501 cancelled]", phone.Output);
             Assert.Single(Regex.Matches(backend.Output, "POST /api/CheckIn/Create 200"));
 
@@ -59,7 +59,7 @@ namespace TimeManager.Tests
             Assert.Contains("Wacht op internet voor check-uit", phone.Do("answer Ok", "[notification 6502]"));
             Assert.DoesNotContain("CheckIn/CheckOut", backend.Output);
             phone.Do("network on");
-            Shown(phone, "[button] Check-In");
+            phone.Shown("[button] Check-In");
             Assert.Contains("[notification 6502 cancelled]", phone.Output);
             Assert.Single(Regex.Matches(backend.Output, "POST /api/CheckIn/CheckOut"));
             Assert.Contains("POST /api/CheckIn/CheckOut 200", backend.Output);
@@ -72,18 +72,18 @@ namespace TimeManager.Tests
             using var first = Phone.SignedIn(backend);
             first.Do("gps 52.37 4.89");
             first.Do("tap Check-In");
-            Shown(first, "[button] Check-Out");
+            first.Shown("[button] Check-Out");
             first.Do("network off");
             first.Do("tap Check-Out", "[alert]");
             first.Do("answer Ok", "[notification 6502]");
 
             using var second = Phone.SignedIn(backend);
-            Shown(second, "[button] Check-Out");
+            second.Shown("[button] Check-Out");
             second.Do("tap Check-Out");
-            Shown(second, "[button] Check-In");
+            second.Shown("[button] Check-In");
 
             first.Do("network on");
-            Shown(first, "[button] Check-In");
+            first.Shown("[button] Check-In");
             Assert.Contains("POST /api/CheckIn/CheckOut 400", backend.Output);
             Assert.DoesNotContain("Check-uit uitgesteld!", first.Do("", "[button] Check-In"));
         }
@@ -95,14 +95,14 @@ namespace TimeManager.Tests
             using var first = Phone.SignedIn(backend);
             first.Do("gps 52.37 4.89");
             first.Do("tap Check-In");
-            Shown(first, "[button] Check-Out");
+            first.Shown("[button] Check-Out");
             using var second = Phone.SignedIn(backend);
-            Shown(second, "[button] Check-Out");
+            second.Shown("[button] Check-Out");
             second.Do("tap Check-Out");
-            Shown(second, "[button] Check-In");
+            second.Shown("[button] Check-In");
 
             first.Do("tap Check-Out");
-            Shown(first, "[button] Check-In");
+            first.Shown("[button] Check-In");
 
             Assert.Single(Regex.Matches(backend.Output, "POST /api/CheckIn/CheckOut"));
         }
@@ -120,11 +120,11 @@ namespace TimeManager.Tests
             {
                 second.Do("gps 52.2 5.2");
                 second.Do("tap Check-In");
-                Shown(second, "[button] Check-Out");
+                second.Shown("[button] Check-Out");
             }
 
             using var again = first.Restart();
-            Shown(again, "[button] Check-Out");
+            again.Shown("[button] Check-Out");
             again.Do("network off");
             again.Do("network on");
             backend.WaitFor("stored at 52.1 5.1");
@@ -146,10 +146,10 @@ namespace TimeManager.Tests
             phone.Do("answer Ok", "[notification 6501]");
 
             using var again = phone.Restart();
-            Shown(again, "Check-in uitgesteld!");
+            again.Shown("Check-in uitgesteld!");
             again.Do("gps 52.9 5.9");
             again.Do("tap Check-In");
-            Shown(again, "[button] Check-Out");
+            again.Shown("[button] Check-Out");
 
             Assert.Contains("stored at 52.1 5.1", backend.Output);
             Assert.DoesNotContain("stored at 52.9", backend.Output);
@@ -171,9 +171,6 @@ namespace TimeManager.Tests
             using var again = phone.Restart();
             Poll.Until(() => Regex.Matches(backend.Output, $"PUT /push/installations/{installation} 204").Count == 2);
         }
-
-        /// <summary>Waits on the phone's console until <paramref name="text"/> shows (results that arrive after a command).</summary>
-        private static string Shown(Phone phone, string text) => phone.Do("wait " + text, text);
 
         /// <summary>The signed-in user's check-ins as api/CheckIn/History answers them (with the phone's tokens).</summary>
         private static JsonElement[] History(Backend backend, Phone phone)

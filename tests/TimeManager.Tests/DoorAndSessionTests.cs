@@ -116,7 +116,7 @@ namespace TimeManager.Tests
             phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
             phone.Do("gps 52.10 5.12");
             phone.Do("gps 52.11 5.12");
-            phone.Do("wait 1.112 km", "1.112 km");
+            phone.Shown("1.112 km");
             Assert.Equal("0", phone.Preference("TripDistance"));
 
             phone.Do("sleep");

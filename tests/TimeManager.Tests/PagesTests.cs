@@ -80,7 +80,7 @@ namespace TimeManager.Tests
                 phone.Tap(step, step == "Check-In" ? "[button] Check-Out" : "[button] Check-In");
             phone.Do("tap Mijn overzicht", "[button] Check In/Out");
             phone.Do("tap Check In/Out", "[grid]");
-            phone.Do("wait [row]", "[row]");
+            phone.Shown("[row]");
             Poll.Until(() => Regex.Matches(phone.Recent, @"\[row\]").Count >= 3);
             Thread.Sleep(300);
 

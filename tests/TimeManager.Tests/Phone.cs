@@ -167,8 +167,11 @@ namespace TimeManager.Tests
         public string Tap(string button, string until)
         {
             Do("tap " + button);
-            return Do("wait " + until, until);
+            return Shown(until);
         }
+
+        /// <summary>Waits until the page shows <paramref name="text"/> (asked with the console's wait); returns what it printed.</summary>
+        public string Shown(string text) => Do("wait " + text, text);
 
         /// <summary>Stops this phone's app and starts it again on the same data.</summary>
         public Phone Restart()

@@ -40,7 +40,7 @@ namespace TimeManager.Tests
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend);
 
-            var dashboard = phone.Do("wait Aanvangwerktijd morgen: 07:30", "Aanvangwerktijd morgen: 07:30");
+            var dashboard = phone.Shown("Aanvangwerktijd morgen: 07:30");
             Assert.Contains("Jan de Vries", dashboard);
             Assert.Contains("[button] Check-In", dashboard);
             Assert.Contains("GET /api/Employee 200", backend.Output);

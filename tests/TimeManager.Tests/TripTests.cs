@@ -22,7 +22,7 @@ namespace TimeManager.Tests
             phone.Do("tap Mijn trips", "[button] Start via TMS");
 
             Assert.Contains("[browser] https://tms.customer.example/", phone.Do("tap Start via TMS", "[browser]"));
-            phone.Do("wait [button] Stop Tripmeter", "[button] Stop Tripmeter");
+            phone.Shown("[button] Stop Tripmeter");
             backend.WaitFor("POST /tables/UserTripItem 201");
             // The first fix of a run adds no distance; each later one adds its leg.
             phone.Do("gps 52.01 5.0");
@@ -53,7 +53,7 @@ namespace TimeManager.Tests
             phone.Do("gps 52.01 5.0");
             phone.Do("gps 52.02 5.0");
             phone.Do("tap Mijn trips", "[button] Stop Tripmeter");
-            phone.Do("wait 1.112 km", "1.112 km");
+            phone.Shown("1.112 km");
             phone.Do("back", "[button] Check-Out");
             phone.Tap("Check-Out", "[button] Check-In");
 
