@@ -32,9 +32,9 @@ namespace TalveNex.TimeManagerApp.Shared.Controls
 
 		void OnItemTapped(object sender, ItemTappedEventArgs e)
 		{
-			// The command is checked with the event args but executed with the tapped item, so
-			// CanExecute and Execute receive different arguments.
-			if (e.Item == null || ItemTappedCommand == null || !ItemTappedCommand.CanExecute(e))
+			// The command is checked and executed with the tapped item, so
+			// CanExecute and Execute receive the same argument.
+			if (e.Item == null || ItemTappedCommand == null || !ItemTappedCommand.CanExecute(e.Item))
 			{
 				return;
 			}
