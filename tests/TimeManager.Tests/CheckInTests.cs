@@ -37,6 +37,19 @@ namespace TimeManager.Tests
         }
 
         [Fact]
+        public void A_check_out_the_backend_does_not_answer_leaves_the_user_checked_in()
+        {
+            using var backend = new Backend();
+            using var phone = Phone.SignedIn(backend);
+            phone.Do("gps 52.37 4.89");
+            phone.Tap("Check-In", "[button] Check-Out");
+            backend.Dispose();
+
+            phone.Do("tap Check-Out");
+            Poll.Until(() => Regex.IsMatch(phone.Do(""), @"^\[button\] Check-Out$", RegexOptions.Multiline));
+        }
+
+        [Fact]
         public void Offline_check_in_and_out_are_deferred_with_a_notification_and_sent_once_when_the_network_returns()
         {
             using var backend = new Backend();

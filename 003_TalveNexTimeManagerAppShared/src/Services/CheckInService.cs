@@ -131,6 +131,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 if (Settings.Current.PendingCheckIn != null)
                 {
                     Guid? checkInId = null;
+                    var pendingCheckInTime = Settings.Current.PendingCheckIn.DeviceDateTime;
                     try
                     {
                         checkInId = await CheckInInternal(Settings.Current.PendingCheckIn.Initiator, Settings.Current.PendingCheckIn);
@@ -151,6 +152,12 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                         if (checkInId != Guid.Empty)
                         {
                             Settings.Current.PendingCheckIn = null;
+                            var pendingCheckOut = Settings.Current.PendingCheckOut;
+                            if (pendingCheckOut != null && pendingCheckOut.DeviceDateTime >= pendingCheckInTime)
+                            {
+                                pendingCheckOut.CheckInId = checkInId.Value.ToUpperString();
+                                Settings.Current.PendingCheckOut = pendingCheckOut;
+                            }
                         }
                     }
                     checkInId = null;
@@ -291,8 +298,8 @@ namespace TalveNex.TimeManagerApp.Shared.Services
         }
 
         /// <summary>
-        /// Returns null when offline and the request was stored. In every other case the local
-        /// check-in state is cleared afterwards, even when the check-out failed.
+        /// Returns null when offline and the request was stored. Otherwise the local check-in
+        /// state is cleared afterwards only when the check-out succeeded.
         /// </summary>
         public async Task<Guid?> CheckOut(string initiator = null)
         {
@@ -355,23 +362,23 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 checkOutResult = await EnsureCheckedOut(initiator + " ==> CheckOut");
             }
 
-            // The pending check-out is cleared whatever the outcome, so a failed replay here is
-            // not retried later.
-            Settings.Current.PendingCheckOut = null;
+            // The pending check-out is cleared only on success, so a failed check-out can be
+            // retried later.
             if (checkOutResult != null && checkOutResult != Guid.Empty)
             {
+                Settings.Current.PendingCheckOut = null;
                 #region Clear locally stored information about the current check-in record which is no longer valid,
                 // since we've just performed a check-out.
 
                 Settings.Current.LastCheckIn = this.CurrentCheckIn;
                 var t = !checkOutResult.HasValue ? true : (!checkOutResult.HasValue ? false : (checkOutResult != this.CurrentCheckInId));
                 Analytics.TrackEvent("UserCheckOut", new Dict { { "Initiator", initiator } });
+                this.CurrentCheckInId = Guid.Empty;
+                this.CurrentCheckIn = null;
                 #endregion Clear locally stored information about the current check-in record which is no longer valid,
                 // since we've just performed a check-out.
             }
 
-            this.CurrentCheckInId = Guid.Empty;
-            this.CurrentCheckIn = null;
             return checkOutResult;
         }
 
@@ -450,14 +457,14 @@ namespace TalveNex.TimeManagerApp.Shared.Services
             {
                 checkIn = CurrentCheckIn;
             }
-            // The fallback only runs when a lookup was attempted and failed. It asks for a single
-            // CheckInItemResponse, but the same query in GetLastCheckIn is read as a list.
+            // The fallback only runs when a lookup was attempted and failed. It reads the list and
+            // takes the first item, as GetLastCheckIn does.
             if (checkIn == null && getCheckIn)
             {
                 try
                 {
                     // Get last check-in, which should be open (has not CheckOutTime property value)
-                    checkIn = await MobileClient.InvokeApiAsync<CheckInItemResponse>("CheckIn/History", method: System.Net.Http.HttpMethod.Get, new Dict
+                    checkIn = (await MobileClient.InvokeApiAsync<List<CheckInItemResponse>>("CheckIn/History", method: System.Net.Http.HttpMethod.Get, new Dict
                     {
                         { "__includeDeleted", "false" }
                         ,
@@ -466,7 +473,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                         { "$skip", "0" }
                         ,
                         { "$top", "1" }
-                    }, CancellationToken.None);
+                    }, CancellationToken.None))?.FirstOrDefault();
                 }
                 catch (Exception ex)
                 {
