@@ -402,7 +402,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
             try
             {
                 Position pos = await CrossGeolocator.Current.GetLastKnownLocationAsync().ConfigureAwait(false);
-                result = pos?.ToPositionModel();
+                result = pos?.ToPositionModel() ?? result;
             }
             catch (Exception) { }
 
@@ -468,10 +468,10 @@ namespace TalveNex.TimeManagerApp.Shared.Services
             var updateEveryMeters = Settings.Current.LocationMonitoringMinimumDistance;
             CrossGeolocator.Current.DesiredAccuracy = 25;
             var listenerConfig = GetListenerSettings();
-            // GetListenerSettings always uses AutomotiveNavigation. Listening is restarted only
-            // when the movement type setting differs from it. Otherwise StartListeningAsync is
+            // GetListenerSettings always uses AutomotiveNavigation. Listening is restarted
+            // whenever the geolocator is already listening, so StartListeningAsync is never
             // called while already listening.
-            if (CrossGeolocator.Current.IsListening && movementType != listenerConfig.ActivityType)
+            if (CrossGeolocator.Current.IsListening)
                 await CrossGeolocator.Current.StopListeningAsync().ConfigureAwait(true);
             var startedSuccessfully = false;
             _hasMorePoints = null;
