@@ -58,9 +58,9 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
             try
             {
                 manager = NotificationManager.FromContext(Platform.CurrentActivity);
-                // The duplicate check uses the id as passed, before it is raised to 1000, so an id
-                // below 1000 is checked against itself but posted as 1000.
-                if (manager.GetActiveNotifications().Any(notification => notification.Id == notificationId))
+                // The duplicate check uses the id as it will be posted, so an id below 1000 is
+                // checked as 1000.
+                if (manager.GetActiveNotifications().Any(notification => notification.Id == Math.Max(notificationId, 1000)))
                 {
                     // Notification already exist
                     return false;
@@ -77,8 +77,8 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
                 // Reserve 1000 range of ids
                 if (notificationId < 1000)
                 {
-                    // Any id under 1000 becomes 1000, so ids 5 and 7 both post as 1000 and replace
-                    // each other.
+                    // Any id under 1000 becomes 1000, so ids 5 and 7 both post as 1000 and the
+                    // duplicate check above refuses the second.
                     notificationId = 1000;
                 }
 
