@@ -1,4 +1,4 @@
-// Example calls into PelneRel.SDK.Droid (004): creates the lock SDK as a door service would, reads its
+// Example calls into PelneRel.SDK.Droid: creates the lock SDK as a door service would, reads its
 // public key and opens the door with and without a mobile key; the lock answers through the callback.
 using System;
 using Android.Runtime;

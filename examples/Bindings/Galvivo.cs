@@ -1,4 +1,4 @@
-// Example calls into the Galvivo binding libraries (006 GalviVo.SDK.Droid, 007 Com.Galvivo.Crypto),
+// Example calls into the Galvivo binding libraries (GalviVo.SDK.Droid, Com.Galvivo.Crypto),
 // printing what came back or the Java exception the Java side raised. On this device small Java-side
 // stand-ins in stubs/Mono.Android answer them: GalvivoSdk.cs (ConvertionUtils.toHex) and TelrorenCrypto.cs
 // (TelrorenKeyPair with real EC P-256 keys from System.Security.Cryptography).

@@ -1,4 +1,4 @@
-// Example call into Calteto.JustInMobile.SDK (001): builds lock opening parameters and prints the opening
+// Example call into Calteto.JustInMobile.SDK: builds lock opening parameters and prints the opening
 // mode they return. On this device a small Java-side stand-in, stubs/Mono.Android/JustInMobileSdk.cs
 // (LockOpeningParams and its Builder), answers.
 using System;

@@ -4,7 +4,7 @@
 using System;
 
 /// <summary>
-/// <c>dotnet run --project examples/Bindings -- 001|004|006|007</c> (no argument runs all four).
+/// <c>dotnet run --project examples/Bindings -- justinmobile|clay|galvivo|crypto</c> (no argument runs all four).
 /// </summary>
 internal static class Program
 {
@@ -12,13 +12,13 @@ internal static class Program
     {
         var which = args.Length > 0 ? args[0] : "all";
         var known = false;
-        if (which == "001" || which == "all") { known = true; JustInMobileExample.Run(); }
-        if (which == "004" || which == "all") { known = true; ClayExample.Run(); }
-        if (which == "006" || which == "all") { known = true; GalvivoExamples.RunSdk(); }
-        if (which == "007" || which == "all") { known = true; GalvivoExamples.RunCrypto(); }
+        if (which == "justinmobile" || which == "all") { known = true; JustInMobileExample.Run(); }
+        if (which == "clay" || which == "all") { known = true; ClayExample.Run(); }
+        if (which == "galvivo" || which == "all") { known = true; GalvivoExamples.RunSdk(); }
+        if (which == "crypto" || which == "all") { known = true; GalvivoExamples.RunCrypto(); }
         if (!known)
         {
-            Console.Error.WriteLine("usage: Bindings [001|004|006|007]");
+            Console.Error.WriteLine("usage: Bindings [justinmobile|clay|galvivo|crypto]");
             return 2;
         }
 

@@ -1,7 +1,7 @@
 // Plain stand-in for the app's backend, which can't be had here: the Mobile Apps custom API (api/...), the
 // Easy Auth sign-in (/.auth/login/aad), the sync tables (tables/...), push installations, the Graph photo
 // route, the door-service routes and its sign-in (identity provider and intervening server), written from
-// the app's callers in 003 and the wire contract agreed with the client replacement (stubs/MobileServices).
+// the app's callers in TalveNex.TimeManagerApp.Shared and the wire contract agreed with the client replacement (stubs/MobileServices).
 // Listens on loopback only.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Java-side stand-in for the lock SDK bound by 004_Com (com.pelnerel.claysdk) and the lock it talks to:
+// Java-side stand-in for the lock SDK bound by PelneRel.SDK.Droid (com.pelnerel.claysdk) and the lock it talks to:
 // ClaySDK keeps one RSA key pair per installation (in the app's data folder) and opens the door when
 // it is given a mobile key; ClayException and ClayErrorCode are the SDK's error types.
 using System;

@@ -1,4 +1,4 @@
-// Java-side stand-in for the Galvivo SDK bound by 006_ComGalvivoSdk (com.galvivo.sdk), written from its
+// Java-side stand-in for the Galvivo SDK bound by GalviVo.SDK.Droid (com.galvivo.sdk), written from its
 // callers in this repository: only ConvertionUtils.toHex, which writes the bytes as lower-case hex, two
 // digits a byte ({ 0xCA, 0xFE } gives "cafe").
 using System;

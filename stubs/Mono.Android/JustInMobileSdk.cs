@@ -1,4 +1,4 @@
-// Java-side stand-in for the lock SDK bound by 001_ComGaltatecJustinmobileSdk (com.galtatec.justinmobile.sdk),
+// Java-side stand-in for the lock SDK bound by Calteto.JustInMobile.SDK (com.galtatec.justinmobile.sdk),
 // written from its callers in this repository: only LockOpeningParams.getOpeningMode and the Builder's
 // constructor, setOpeningMode and build. The builder keeps the opening mode it is given; build() makes
 // params that return it.

@@ -1,4 +1,4 @@
-// Java-side stand-in for the Telroren crypto library bound by 007_ComGalvivoCrypto (com.galvivo.crypto),
+// Java-side stand-in for the Telroren crypto library bound by Com.Galvivo.Crypto (com.galvivo.crypto),
 // written from its callers in this repository: only TelrorenKeyPair.generateRecommended, publicKey,
 // privateKey and isKeyPairMatch. generateRecommended makes a real EC key pair (ECDsa, NIST P-256) with
 // .NET's System.Security.Cryptography; the keys are DER bytes (SubjectPublicKeyInfo, PKCS#8).
