@@ -7,7 +7,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J8-J10, J17: check-in and check-out (online, deferred offline, replayed when the network returns), the
+    /// Check-in and check-out (online, deferred offline, replayed when the network returns), the
     /// local notifications 6501/6502 and the push registration; and CheckInService's decisions against the backend.
     /// </summary>
     [Collection(nameof(PhoneCollection))]

@@ -9,7 +9,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J19 door unlock, J22 log out, J24 sleep and resume, and the device token rule, from MainActivity on.
+    /// Door unlock, log out, sleep and resume, and the device token rule, from MainActivity on.
     /// </summary>
     [Collection(nameof(PhoneCollection))]
     public class DoorAndSessionTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J5, J6, J11-J13, J16, J18, J20, J21: the pages a user reaches from the welcome, user and menu pages.
+    /// The pages a user reaches from the welcome, user and menu pages.
     /// </summary>
     [Collection(nameof(PhoneCollection))]
     public class PagesTests

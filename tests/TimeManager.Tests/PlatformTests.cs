@@ -16,7 +16,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J25 the binding examples, J26 the Android platform services where the phone can't reach them, and the
+    /// The binding examples, the Android platform services where the phone can't reach them, and the
     /// user token expiry rule, in-process on the Android stand-in (its data folder is a folder of this run).
     /// </summary>
     [Collection(nameof(PhoneCollection))]

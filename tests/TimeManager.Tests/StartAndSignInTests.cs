@@ -3,7 +3,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J1-J4, J7: the start, the welcome choice, signing in and the home dashboard, from MainActivity on.
+    /// The start, the welcome choice, signing in and the home dashboard, from MainActivity on.
     /// </summary>
     [Collection(nameof(PhoneCollection))]
     public class StartAndSignInTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// J14 trip meter, J15 trip history, J23 diagnostics, and the LocationService rules they rest on, from
+    /// Trip meter, trip history, diagnostics, and the LocationService rules they rest on, from
     /// MainActivity on. Fixes lie 0.01 degree of latitude apart: 1.112 km each.
     /// </summary>
     [Collection(nameof(PhoneCollection))]
