@@ -115,11 +115,10 @@ namespace TimeManager.Tests
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend);
 
-            var profile = phone.Do("tap image", "Type verloning:");
+            var profile = phone.Tap("image", "Leidinggevende: Petra Jansen");
 
             Assert.Contains("== Mijn profiel ==", profile);
             Assert.Contains("Functie: Monteur buitendienst", profile);
-            Assert.Contains("Leidinggevende: Petra Jansen", profile);
             backend.WaitFor("GET /beta/users/jan.devries@customer.example/photo/$value?size=240x240 200");
         }
 
@@ -129,7 +128,7 @@ namespace TimeManager.Tests
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend, "app.test.1@customer.example");
 
-            Assert.Contains("Functie: Testgebruiker deur openen", phone.Do("tap image", "Type verloning:"));
+            phone.Tap("image", "Functie: Testgebruiker deur openen");
             backend.WaitFor("GET /beta/users/app.test.1@customer.example/photo/$value?size=240x240 404");
             phone.Do("", "Type verloning:");
 
