@@ -13,7 +13,7 @@ using Xunit;
 namespace TimeManager.Tests
 {
     /// <summary>
-    /// Issue 4: the Mobile Apps client replacement against the backend replacement, in-process, where no phone
+    /// The Mobile Apps client replacement against the backend replacement, in-process, where no phone
     /// test reaches: a push refused with 409 (a row with that id exists) and resolved as App.SyncAzureTable and
     /// LocationService.HandleSyncError resolve push errors. Sign-in, check-in and push/pull run in the phone tests.
     /// </summary>
