@@ -77,19 +77,19 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
         {
             try
             {
-                var signatureBytes = Android.App.Application.Context.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Signatures);
+                var packageInfo = Android.App.Application.Context.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Signatures);
                 Android.Content.PM.Signature signature = null;
 
 #pragma warning disable CS0618 // Type or member is obsolete
                 // Before API 28, or without SigningInfo, the deprecated Signatures array is the
                 // only source; only the first signer is used.
-                if ((int)Android.OS.Build.VERSION.SdkInt < 28 || signatureBytes.SigningInfo == null)
+                if ((int)Android.OS.Build.VERSION.SdkInt < 28 || packageInfo.SigningInfo == null)
                 {
-                    signature = signatureBytes.Signatures[0];
+                    signature = packageInfo.Signatures[0];
                 }
                 else
                 {
-                    signature = signatureBytes.SigningInfo.GetApkContentsSigners()[0];
+                    signature = packageInfo.SigningInfo.GetApkContentsSigners()[0];
                 }
 #pragma warning restore CS0618 // Type or member is obsolete
 
