@@ -83,7 +83,7 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
 #pragma warning disable CS0618 // Type or member is obsolete
                 // Before API 28, or without SigningInfo, the deprecated Signatures array is the
                 // only source; only the first signer is used.
-                if ((int)Android.OS.Build.VERSION.SdkInt < 28 || packageInfo.SigningInfo == null)
+                if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.P || packageInfo.SigningInfo == null)
                 {
                     signature = packageInfo.Signatures[0];
                 }

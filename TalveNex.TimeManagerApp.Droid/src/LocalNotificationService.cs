@@ -192,7 +192,7 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
         /// </summary>
         private void CreateNotificationChannel()
         {
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return;
             }
@@ -238,7 +238,7 @@ namespace TalveNex.TimeManagerApp.Droid.PlatformSpecific
         /// </summary>
         private void RemoveNotificationChannel()
         {
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return;
             }
