@@ -910,16 +910,16 @@ namespace TalveNex.TimeManagerApp.Shared
           Settings.Current.PreviousVersion = previousVersion;
           Settings.Current.CurrentVersion = currentVersion;
         }
-        catch (Exception upEx2)
+        catch (Exception restoreEx)
         {
           // Show IMPOSSIBLE situation to internal AppCenter...
-          var errorProperties2 = new Dictionary<string, string>(AppCenterHelper.InitPropertiesWithErrorMessage("Error restoring previous versions after upgrade error!"))
+          var restoreErrorProperties = new Dictionary<string, string>(AppCenterHelper.InitPropertiesWithErrorMessage("Error restoring previous versions after upgrade error!"))
           {
             {$"{nameof(Settings.Current.PreviousVersion)}", $"{previousVersion ?? (object) "<UNKNOWN>"}"},
             {$"{nameof(Settings.Current.CurrentVersion)}", $"{currentVersion ?? (object) "<UNKNOWN>"}"},
             {"AppVersion", AppVersion.ToString()}
           };
-          Crashes.TrackError(upEx2, errorProperties2);
+          Crashes.TrackError(restoreEx, restoreErrorProperties);
         }
       }
     }

@@ -244,7 +244,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 									var tokenData = new JObject {["access_token"] = authResult.AccessToken};
 									if (!string.IsNullOrWhiteSpace(authResult.IdToken))
 										tokenData["id_token"] = authResult.IdToken;
-									var action22 = 0;
+									var mobileServiceAction = 0;
 									try
 									{
 										mobileServiceUser = await MobileService.LoginAsync(MobileServiceAuthenticationProvider.WindowsAzureActiveDirectory,
@@ -253,10 +253,10 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 									catch (MobileServiceInvalidOperationException mie)
 									{
                                         exception = mie;
-										action22 = 1;
+										mobileServiceAction = 1;
 									}
 
-                                    if (action22 == 1)
+                                    if (mobileServiceAction == 1)
                                     {
                                         var mobileEx = (MobileServiceInvalidOperationException)exception;
                                         var mobileErrorMessage = await MobileServiceHelper.ExtractError(mobileEx);

@@ -184,20 +184,20 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
         /// The string argument is the key of the cache entry to invalidate; the caller passes the
         /// user id.
         /// </summary>
-        private async Task CleanFFImageCache(IDictionary<string, string> props1, string s)
+        private async Task CleanFFImageCache(IDictionary<string, string> props, string cacheKey)
         {
             try
             {
                 SetStatusText("Cleaning image cache...");
-                await ImageService.Instance.InvalidateCacheEntryAsync(s, CacheType.All, true).ConfigureAwait(false);
+                await ImageService.Instance.InvalidateCacheEntryAsync(cacheKey, CacheType.All, true).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error cleaning FFImage cache!", props1);
+                TrackError(ex, "Error cleaning FFImage cache!", props);
             }
         }
 
-        private async Task EnsureCheckedOut(IDictionary<string, string> props1)
+        private async Task EnsureCheckedOut(IDictionary<string, string> props)
         {
             try
             {
@@ -209,11 +209,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error ensuring check-out!", props1);
+                TrackError(ex, "Error ensuring check-out!", props);
             }
         }
 
-        private async Task PushLatestChanges(IDictionary<string, string> props1, CancellationTokenSource cancellationTokenSource)
+        private async Task PushLatestChanges(IDictionary<string, string> props, CancellationTokenSource cancellationTokenSource)
         {
             try
             {
@@ -229,11 +229,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error pushing latest changes!", props1);
+                TrackError(ex, "Error pushing latest changes!", props);
             }
         }
 
-        private async Task AdLogout(IDictionary<string, string> props1)
+        private async Task AdLogout(IDictionary<string, string> props)
         {
             try
             {
@@ -242,7 +242,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error logging out of AzureAD!", props1);
+                TrackError(ex, "Error logging out of AzureAD!", props);
             }
         }
 
@@ -259,7 +259,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
         }
 
-        private async Task CleanMobileServiceDb(IDictionary<string, string> props1)
+        private async Task CleanMobileServiceDb(IDictionary<string, string> props)
         {
             try
             {
@@ -272,11 +272,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error cleaning Mobile App Service database!", props1);
+                TrackError(ex, "Error cleaning Mobile App Service database!", props);
             }
         }
 
-        private async Task StopGps(IDictionary<string, string> props1)
+        private async Task StopGps(IDictionary<string, string> props)
         {
             try
             {
@@ -287,11 +287,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error stopping GPS!", props1);
+                TrackError(ex, "Error stopping GPS!", props);
             }
         }
 
-        private void StopGeofence(IDictionary<string, string> props1)
+        private void StopGeofence(IDictionary<string, string> props)
         {
             try
             {
@@ -301,11 +301,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error stopping Geofence service!", props1);
+                TrackError(ex, "Error stopping Geofence service!", props);
             }
         }
 
-        private async Task CleanAdalCache(IDictionary<string, string> props1)
+        private async Task CleanAdalCache(IDictionary<string, string> props)
         {
             try
             {
@@ -314,7 +314,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             }
             catch (Exception ex)
             {
-                TrackError(ex, "Error cleaning ADAL cache!", props1);
+                TrackError(ex, "Error cleaning ADAL cache!", props);
             }
         }
 

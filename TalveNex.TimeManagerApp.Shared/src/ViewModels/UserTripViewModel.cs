@@ -165,11 +165,11 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 
                 SetLoadingText("GPS wordt gestart...");
 
-                var pm = await LocationService.StartMonitor(TripRole).ConfigureAwait(true);
+                var startPosition = await LocationService.StartMonitor(TripRole).ConfigureAwait(true);
 
                 // A null result means no position is known yet; the wait is bounded by the
                 // 10-second token created above, and a timeout is caught and reported below.
-                if (pm == null)
+                if (startPosition == null)
                 {
                     SetLoadingText("GPS gestart, wachten op locatie...");
                     await LocationService.WaitForFirstPosition(cts.Token).ConfigureAwait(true);
