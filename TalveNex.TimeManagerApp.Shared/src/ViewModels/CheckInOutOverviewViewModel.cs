@@ -101,9 +101,9 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             {
                 // ConfigureAwait(false) means the code below may run off the UI thread, which is
                 // why History is only changed inside RunOnMainThreadAsync.
-                var devicesResponse = await CheckInService.GetCheckInHistory().ConfigureAwait(false);
+                var historyResponse = await CheckInService.GetCheckInHistory().ConfigureAwait(false);
 
-                var items = devicesResponse?.ToList();
+                var items = historyResponse?.ToList();
                 // A null or empty response leaves History as it was, so a failed or empty fetch
                 // never wipes weeks already shown.
                 if (items is {Count: > 0})

@@ -80,7 +80,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
 
             // The device id and push token survive logout: the finally block writes them back
             // after the settings have been cleared, including when a step throws.
-            var savedToken = Settings.Current.DeviceId;
+            var savedDeviceId = Settings.Current.DeviceId;
             var savedPushToken = Settings.Current.PushToken;
 
             try
@@ -161,7 +161,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             {
                 // This restore also runs on the error path, so the device id and push token are
                 // never left cleared.
-                Settings.Current.DeviceId = savedToken;
+                Settings.Current.DeviceId = savedDeviceId;
                 Settings.Current.PushToken = savedPushToken;
                 userId = null;
                 userName = null;

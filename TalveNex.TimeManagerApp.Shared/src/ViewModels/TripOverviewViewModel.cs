@@ -57,13 +57,13 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             try
             {
                 // All local trips are loaded, not just ten; the order is newest TripStart first.
-                var last10Trips = await MobileService.GetSyncTable<UserTripItem>()
+                var trips = await MobileService.GetSyncTable<UserTripItem>()
                     .OrderByDescending(t => t.TripStart).ToListAsync().ConfigureAwait(false);
                 var tp = MobileService.GetSyncTable<TripPositionItem>();
                 await UiThreadHelper.RunOnMainThreadAsync(() =>
                 {
                     History.Clear();
-                    foreach (var trip in last10Trips)
+                    foreach (var trip in trips)
                     {
                         // An empty role is shown as "Bestuurder". This also sets TripRole on the
                         // item loaded from the local table.
