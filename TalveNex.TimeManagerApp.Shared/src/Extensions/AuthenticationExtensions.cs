@@ -293,8 +293,7 @@ namespace TalveNex.TimeManagerApp.Shared.Extensions
 
             // The builder's parent-window setting above is applied here, as its returned builder
             // is the same instance being built.
-            var client = builder.Build();
-            return client;
+            return builder.Build();
         }
 
         /// <summary>

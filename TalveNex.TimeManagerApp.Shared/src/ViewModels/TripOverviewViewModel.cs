@@ -59,7 +59,6 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
                 // All local trips are loaded, not just ten; the order is newest TripStart first.
                 var trips = await MobileService.GetSyncTable<UserTripItem>()
                     .OrderByDescending(t => t.TripStart).ToListAsync().ConfigureAwait(false);
-                var tp = MobileService.GetSyncTable<TripPositionItem>();
                 await UiThreadHelper.RunOnMainThreadAsync(() =>
                 {
                     History.Clear();
