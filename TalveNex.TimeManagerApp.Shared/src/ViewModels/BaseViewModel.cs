@@ -312,7 +312,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
                 // Here's the autowiring part!
                 var args = new ActionSheetArguments(title, cancel, destruction, buttons);
 
-                MessagingCenter.Send((Page)Application.Current.MainPage, "Xamarin.ShowActionSheet", args);
+                MessagingCenter.Send(Application.Current.MainPage, "Xamarin.ShowActionSheet", args);
 
                 return await args.Result.Task;
             }).Unwrap();
@@ -332,7 +332,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
                 // Here's the autowiring part!
                 var args = new AlertArguments(title, message, accept, cancel);
 
-                MessagingCenter.Send((Page)Application.Current.MainPage, "Xamarin.SendAlert", args);
+                MessagingCenter.Send(Application.Current.MainPage, "Xamarin.SendAlert", args);
 
                 return await args.Result.Task;
             }).Unwrap();
