@@ -844,7 +844,7 @@ namespace TalveNex.TimeManagerApp.Shared
             Settings.Current.RemoveKey("LocationMonitoringIncludeHeading");
 
             // Decrease LocationMonitoringMinimumTime since we don't need that long now...
-            Settings.Current.LocationMonitoringMinimumTime = TimeSpan.FromSeconds(5);
+            Settings.Current.LocationMonitoringMinimumTime = TimeSpan.FromSeconds(Settings.GpsMinUpdateSeconds);
           }
         }
 
@@ -857,7 +857,7 @@ namespace TalveNex.TimeManagerApp.Shared
             Settings.Current.RemoveKey("IsTrackingPosition");
 
             // Decrease LocationMonitoringMinimumTime since we don't need that long now...
-            Settings.Current.LocationMonitoringMinimumTime = TimeSpan.FromSeconds(5);
+            Settings.Current.LocationMonitoringMinimumTime = TimeSpan.FromSeconds(Settings.GpsMinUpdateSeconds);
           }
         }
 
