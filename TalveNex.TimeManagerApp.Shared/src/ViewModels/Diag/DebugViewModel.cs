@@ -102,8 +102,7 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels.Diag
                 {
                     value = propertyValue.ToString();
                 }
-                KeyValuePair<string, string> keyValuePair = new KeyValuePair<string, string>(property.Name, value);
-                SettingsValues.Add(keyValuePair);
+                SettingsValues.Add(new KeyValuePair<string, string>(property.Name, value));
             }
         }
 
