@@ -91,8 +91,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
 
             #region Prevent user from checking-in when no network connection is available, because check-in action cannot be completed without network connection.
 
-            var ntwkAccess = Connectivity.NetworkAccess;
-            if (ntwkAccess != NetworkAccess.Internet)
+            if (Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
                 // This overwrites any earlier pending check-in, so only the latest offline attempt
                 // is kept.
@@ -319,8 +318,7 @@ namespace TalveNex.TimeManagerApp.Shared.Services
 
             #endregion Prepare CheckOut Request Data
             #region Prevent check-out attempt when there is no network connection
-            var ntwkAccess = Connectivity.NetworkAccess;
-            if (ntwkAccess != NetworkAccess.Internet)
+            if (Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
                 Settings.Current.PendingCheckOut = requestData;
 
@@ -371,7 +369,6 @@ namespace TalveNex.TimeManagerApp.Shared.Services
                 // since we've just performed a check-out.
 
                 Settings.Current.LastCheckIn = this.CurrentCheckIn;
-                var t = !checkOutResult.HasValue ? true : (!checkOutResult.HasValue ? false : (checkOutResult != this.CurrentCheckInId));
                 Analytics.TrackEvent("UserCheckOut", new Dict { { "Initiator", initiator } });
                 this.CurrentCheckInId = Guid.Empty;
                 this.CurrentCheckIn = null;
