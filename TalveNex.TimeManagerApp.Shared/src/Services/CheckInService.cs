@@ -682,10 +682,10 @@ namespace TalveNex.TimeManagerApp.Shared.Services
             var hasPosition = (position != null);
 
             // Brug seneste værfts ID, hvis vi har et tilgængeligt:
-            var lastWrksSite = Settings.Current.LastWorkSite;
-            if (lastWrksSite != null)
+            var lastWorkSite = Settings.Current.LastWorkSite;
+            if (lastWorkSite != null)
             {
-                return new Guid(lastWrksSite.Id);
+                return new Guid(lastWorkSite.Id);
             }
 
             return AppConstants.SelvazoHeadquartersWorkSiteId;
