@@ -4,7 +4,7 @@ namespace Com.Galvivo.Crypto {
 	public partial class Telroren_crypto_javaJNI : global::Java.Lang.Object {
 		/// <summary>
 		/// The one member table of this class, shared by all its partial pieces: every static
-		/// call below and in Telroren_crypto_javaJNI.2-5 is looked up through it by name.
+		/// call below and in the other Telroren_crypto_javaJNI.*.cs pieces is looked up through it by name.
 		/// </summary>
 		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/galvivo/crypto/telroren_crypto_javaJNI", typeof (Telroren_crypto_javaJNI));
 
