@@ -74,11 +74,16 @@ namespace TimeManager.Tests
         }
 
         [Fact]
-        public void Logging_out_checks_out_unregisters_push_and_clears_the_user_but_keeps_the_device()
+        public void Logging_out_checks_out_unregisters_push_and_clears_the_user_and_his_trips_but_keeps_the_device()
         {
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend);
             phone.Do("gps 52.09 5.12");
+            phone.Do("tap Mijn trips", "[button] Start Tripmeter");
+            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Do("gps 52.11 5.12");
+            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
+            phone.Do("back", "[button] Check-In");
             phone.Tap("Check-In", "[button] Check-Out");
             var deviceId = phone.Preference("DeviceId");
             var pushToken = phone.Preference("PushToken");
@@ -104,6 +109,20 @@ namespace TimeManager.Tests
             phone.Do("resume");
             backend.WaitFor("POST /api/Device/RequestToken 200");
             Assert.Equal(2, Regex.Matches(backend.Output, "RequestToken 200").Count);
+
+            // The next user of the phone sees his own trip only.
+            phone.Do("type app.test.1@customer.example");
+            phone.Do("tap Aanmelden", "Klik om verder te gaan");
+            phone.Do("tap Klik om verder te gaan", "[button] Mijn trips");
+            phone.Do("tap Mijn trips", "[button] Start Tripmeter");
+            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
+            phone.Do("gps 52.10 5.12");
+            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
+            phone.Do("back", "[button] Mijn overzicht");
+            phone.Do("tap Mijn overzicht", "[button] Mijn trips");
+            phone.Do("tap Mijn trips");
+            Poll.Until(() => (screen = phone.Do("")).Contains("| 1.11 km | Bestuurder"));
+            Assert.DoesNotContain("| 2.22 km", screen);
         }
 
         [Fact]

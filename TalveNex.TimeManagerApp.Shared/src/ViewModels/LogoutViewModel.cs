@@ -8,6 +8,7 @@ using FFImageLoading.Cache;
 using TalveNex.TimeManagerApp.Shared.Extensions;
 using TalveNex.TimeManagerApp.Shared.Helpers;
 using TalveNex.TimeManagerApp.Shared.Interfaces;
+using TalveNex.TimeManagerApp.Shared.Models;
 using TalveNex.TimeManagerApp.Shared.Views;
 using TalveNex.Toolkit.XamarinForms.Helpers;
 using Microsoft.AppCenter;
@@ -264,10 +265,15 @@ namespace TalveNex.TimeManagerApp.Shared.ViewModels
             try
             {
                 SetStatusText("Cleaning local database...");
-                // Despite the status text, this pushes again instead of purging local tables, and
-                // it takes no cancellation token, unlike PushLatestChanges.
+                // The user's trips were pushed by PushLatestChanges; what is still pending is
+                // dropped with them, and the trip pull starts over for the next user.
                 if (MobileService.SyncContext?.IsInitialized ?? false)
-                    await MobileService.SyncContext.PushAsync();
+                {
+                    var trips = MobileService.GetSyncTable<UserTripItem>();
+                    var positions = MobileService.GetSyncTable<TripPositionItem>();
+                    await trips.PurgeAsync("TripLast28Days", trips.Where(i => true), true, CancellationToken.None).ConfigureAwait(false);
+                    await positions.PurgeAsync(null, positions.Where(i => true), true, CancellationToken.None).ConfigureAwait(false);
+                }
 
             }
             catch (Exception ex)
