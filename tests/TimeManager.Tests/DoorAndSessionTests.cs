@@ -78,12 +78,7 @@ namespace TimeManager.Tests
         {
             using var backend = new Backend();
             using var phone = Phone.SignedIn(backend);
-            phone.Do("gps 52.09 5.12");
-            phone.Do("tap Mijn trips", "[button] Start Tripmeter");
-            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
-            phone.Do("gps 52.11 5.12");
-            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
-            phone.Do("back", "[button] Check-In");
+            TripTests.RecordTrip(phone, backend, "52.09", "52.11");
             phone.Tap("Check-In", "[button] Check-Out");
             var deviceId = phone.Preference("DeviceId");
             var pushToken = phone.Preference("PushToken");
@@ -114,15 +109,10 @@ namespace TimeManager.Tests
             phone.Do("type app.test.1@customer.example");
             phone.Do("tap Aanmelden", "Klik om verder te gaan");
             phone.Do("tap Klik om verder te gaan", "[button] Mijn trips");
-            phone.Do("tap Mijn trips", "[button] Start Tripmeter");
-            phone.Tap("Start Tripmeter", "[button] Stop Tripmeter");
-            phone.Do("gps 52.10 5.12");
-            phone.Tap("Stop Tripmeter", "[button] Start Tripmeter");
-            phone.Do("back", "[button] Mijn overzicht");
+            TripTests.RecordTrip(phone, backend, "52.11", "52.10");
             phone.Do("tap Mijn overzicht", "[button] Mijn trips");
             phone.Do("tap Mijn trips");
-            Poll.Until(() => (screen = phone.Do("")).Contains("| 1.11 km | Bestuurder"));
-            Assert.DoesNotContain("| 2.22 km", screen);
+            Assert.DoesNotContain("| 2.22 km", TripTests.OnScreen(phone, "| 1.11 km | Bestuurder"));
         }
 
         [Fact]

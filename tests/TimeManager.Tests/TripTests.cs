@@ -151,7 +151,7 @@ namespace TimeManager.Tests
         }
 
         /// <summary>Records a trip on the trip meter page from the first fix to the last and goes back to the user page.</summary>
-        private static void RecordTrip(Phone phone, Backend backend, params string[] latitudes)
+        internal static void RecordTrip(Phone phone, Backend backend, params string[] latitudes)
         {
             var patches = backend == null ? 0 : Count(backend, "PATCH /tables/UserTripItem/");
             phone.Do($"gps {latitudes[0]} 5.0");
@@ -176,7 +176,7 @@ namespace TimeManager.Tests
         }
 
         /// <summary>Shows the screen again until all <paramref name="texts"/> are on it (what the app shows after async work or a timer tick).</summary>
-        private static string OnScreen(Phone phone, params string[] texts)
+        internal static string OnScreen(Phone phone, params string[] texts)
         {
             string screen = null;
             Poll.Until(() => texts.All((screen = phone.Do("")).Contains));
